@@ -1,0 +1,593 @@
+using AutoMagicTest.Core;
+using AutoMagicTest.Custom;
+using System;
+using System.Windows.Forms;
+
+namespace AutoMagicTest
+{
+    /// <summary>
+    /// A view-only dialog: every input is disabled. bClose returns DialogResult.Cancel and is also
+    /// the CancelButton, so Esc closes the form.
+    /// </summary>
+    public class ConfigPreviewForm : Form
+    {
+        /// <summary>
+        /// Every value is copied into the controls once, here, so later changes to version.Config
+        /// are not shown. version, its Config and both rule lists must be non-null, because foreach
+        /// over a null list throws.
+        /// </summary>
+        public ConfigPreviewForm(Core.Version version)
+        {
+            InitializeComponent();
+
+            LanguageManager languageManager = LanguageManager.Instance;
+            LanguageSection configSection = languageManager.SelectedSections["ConfigForm"];
+
+            // This runs after InitializeComponent so the translated labels replace the Polish
+            // designer texts. Moving it earlier would let the designer texts win.
+            languageManager.UpdateControls(this.Controls, "ConfigForm", "General");
+
+            // The title is set after the controls are translated and is built from the
+            // "formTitle3" entry plus the fixed product suffix.
+            this.Text = configSection.GetString("formTitle3") + " - AutoMagicTest";
+
+            languageManager.UpdateListViewColumns(lvWhitePageRules, "ConfigForm");
+
+            chbIncludeUrlsWithHttpScheme.Checked = version.Config.IncludeUrlsWithHttpScheme;
+            chbIncludeUrlsWithHttpsScheme.Checked = version.Config.IncludeUrlsWithHttpsScheme;
+            chbIncludeUrlsWithSubdomain.Checked = version.Config.IncludeUrlsWithSubdomain;
+            chbCheckExternalLinks.Checked = version.Config.CheckExternalLinks;
+            chbDisableHtmlStructureErrors.Checked = version.Config.DisableHtmlStructureErrors;
+            chbTreatUnmetRulesAsErrors.Checked = version.Config.TreatUnmetRulesAsErrors;
+            chbReduceMemoryRequirements.Checked = version.Config.ReduceMemoryRequirements;
+            tbLocale.Text = version.Config.Locale;
+            chbHttpAuthorizationRequired.Checked = version.Config.HttpAuthorizationRequired;
+            tbHttpAuthorizationUserName.Text = version.Config.HttpAuthorizationUserName;
+            tbHttpAuthorizationPassword.Text = version.Config.HttpAuthorizationPassword;
+            chbUseProxy.Checked = version.Config.UseProxy;
+            tbProxyUrl.Text = version.Config.ProxyUrl;
+            chbProxyAuthorizationRequired.Checked = version.Config.ProxyAuthorizationRequired;
+            tbProxyUserName.Text = version.Config.ProxyUserName;
+            tbProxyPassword.Text = version.Config.ProxyPassword;
+            chbLoginRequired.Checked = version.Config.LoginRequired;            
+            tbLoginUrl.Text = version.Config.LoginUrl;
+            chbLoginBeforeBeingAnalyzed.Checked = version.Config.LoginBeforeBeingAnalyzed;
+            chbAnalyzeAllPages.Checked = version.Config.AnalyzeAllPages;
+
+            // BeginUpdate stops the list view from redrawing after every added row. It must be
+            // paired with the EndUpdate below, or the list stays frozen.
+            lvWhitePageRules.BeginUpdate();
+
+            foreach (var rule in version.Config.WhitePageRules)
+            {
+                ListViewItem item = new ListViewItem(rule.DisplayedText);
+
+                // A count of zero or less means the rule has no limit, so the translated "no
+                // limits" text replaces the number. For example, 3 shows as "3", while 0 or -1
+                // shows the no-limits text.
+                item.SubItems.Add(rule.NumberOfOccurrences > 0 ? rule.NumberOfOccurrences.ToString() : configSection.GetString("textNoLimits"));
+
+                lvWhitePageRules.Items.Add(item);
+            }
+
+            lvWhitePageRules.EndUpdate();
+            lbBlackPageRules.BeginUpdate();
+
+            foreach (var rule in version.Config.BlackPageRules)
+            {
+                // Black rules show only their text, with no occurrence count.
+                lbBlackPageRules.Items.Add(rule.DisplayedText);
+            }
+
+            lbBlackPageRules.EndUpdate();
+        }
+        protected override void Dispose(bool disposing)
+        {
+            // components is only disposed when it was created. Otherwise only the base form is
+            // disposed.
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ConfigPreviewForm));
+            bClose = new System.Windows.Forms.Button();
+            tabs = new System.Windows.Forms.TabControl();
+            tabBasic = new System.Windows.Forms.TabPage();
+            gbOther = new System.Windows.Forms.GroupBox();
+            tbLocale = new System.Windows.Forms.TextBox();
+            chbDisableHtmlStructureErrors = new System.Windows.Forms.CheckBox();
+            lLocale = new System.Windows.Forms.Label();
+            chbReduceMemoryRequirements = new System.Windows.Forms.CheckBox();
+            gbExternalLinks = new System.Windows.Forms.GroupBox();
+            chbCheckExternalLinks = new System.Windows.Forms.CheckBox();
+            gbInternalLinks = new System.Windows.Forms.GroupBox();
+            chbIncludeUrlsWithHttpsScheme = new System.Windows.Forms.CheckBox();
+            chbIncludeUrlsWithHttpScheme = new System.Windows.Forms.CheckBox();
+            chbIncludeUrlsWithSubdomain = new System.Windows.Forms.CheckBox();
+            tabPageAccess = new System.Windows.Forms.TabPage();
+            gbProxy = new System.Windows.Forms.GroupBox();
+            chbProxyAuthorizationRequired = new System.Windows.Forms.CheckBox();
+            tbProxyPassword = new System.Windows.Forms.TextBox();
+            lProxyPassword = new System.Windows.Forms.Label();
+            tbProxyUserName = new System.Windows.Forms.TextBox();
+            lProxyUserName = new System.Windows.Forms.Label();
+            tbProxyUrl = new System.Windows.Forms.TextBox();
+            lProxyUrl = new System.Windows.Forms.Label();
+            chbUseProxy = new System.Windows.Forms.CheckBox();
+            gbHttpAuthorization = new System.Windows.Forms.GroupBox();
+            chbHttpAuthorizationRequired = new System.Windows.Forms.CheckBox();
+            tbHttpAuthorizationPassword = new System.Windows.Forms.TextBox();
+            lHttpAuthorizationUserName = new System.Windows.Forms.Label();
+            lHttpAuthorizationPassword = new System.Windows.Forms.Label();
+            tbHttpAuthorizationUserName = new System.Windows.Forms.TextBox();
+            tabLogin = new System.Windows.Forms.TabPage();
+            chbLoginBeforeBeingAnalyzed = new System.Windows.Forms.CheckBox();
+            tbLoginUrl = new System.Windows.Forms.TextBox();
+            lLoginUrl = new System.Windows.Forms.Label();
+            chbLoginRequired = new System.Windows.Forms.CheckBox();
+            tabPageRules = new System.Windows.Forms.TabPage();
+            chbAnalyzeAllPages = new System.Windows.Forms.CheckBox();
+            gbBlackPageRules = new System.Windows.Forms.GroupBox();
+            lbBlackPageRules = new System.Windows.Forms.ListBox();
+            gbWhitePageRules = new System.Windows.Forms.GroupBox();
+            lvWhitePageRules = new System.Windows.Forms.ListView();
+            chWhitePageRuleContent = new System.Windows.Forms.ColumnHeader();
+            chWhitePageRuleNumberOfOccurrences = new System.Windows.Forms.ColumnHeader();
+            chbTreatUnmetRulesAsErrors = new System.Windows.Forms.CheckBox();
+            tabs.SuspendLayout();
+            tabBasic.SuspendLayout();
+            gbOther.SuspendLayout();
+            gbExternalLinks.SuspendLayout();
+            gbInternalLinks.SuspendLayout();
+            tabPageAccess.SuspendLayout();
+            gbProxy.SuspendLayout();
+            gbHttpAuthorization.SuspendLayout();
+            tabLogin.SuspendLayout();
+            tabPageRules.SuspendLayout();
+            gbBlackPageRules.SuspendLayout();
+            gbWhitePageRules.SuspendLayout();
+            SuspendLayout();
+            bClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            bClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            bClose.Location = new System.Drawing.Point(346, 375);
+            bClose.Name = "bClose";
+            bClose.Size = new System.Drawing.Size(75, 23);
+            bClose.TabIndex = 4;
+            bClose.Text = "Zamknij";
+            bClose.UseVisualStyleBackColor = true;
+            tabs.Controls.Add(tabBasic);
+            tabs.Controls.Add(tabPageAccess);
+            tabs.Controls.Add(tabLogin);
+            tabs.Controls.Add(tabPageRules);
+            tabs.Dock = System.Windows.Forms.DockStyle.Top;
+            tabs.Location = new System.Drawing.Point(0, 0);
+            tabs.Multiline = true;
+            tabs.Name = "tabs";
+            tabs.SelectedIndex = 0;
+            tabs.Size = new System.Drawing.Size(434, 369);
+            tabs.SizeMode = System.Windows.Forms.TabSizeMode.FillToRight;
+            tabs.TabIndex = 6;
+            tabBasic.Controls.Add(gbOther);
+            tabBasic.Controls.Add(gbExternalLinks);
+            tabBasic.Controls.Add(gbInternalLinks);
+            tabBasic.Location = new System.Drawing.Point(4, 22);
+            tabBasic.Name = "tabBasic";
+            tabBasic.Padding = new System.Windows.Forms.Padding(3);
+            tabBasic.Size = new System.Drawing.Size(426, 343);
+            tabBasic.TabIndex = 0;
+            tabBasic.Text = "Podstawowe";
+            tabBasic.UseVisualStyleBackColor = true;
+            gbOther.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            gbOther.Controls.Add(chbTreatUnmetRulesAsErrors);
+            gbOther.Controls.Add(tbLocale);
+            gbOther.Controls.Add(chbDisableHtmlStructureErrors);
+            gbOther.Controls.Add(lLocale);
+            gbOther.Controls.Add(chbReduceMemoryRequirements);
+            gbOther.Location = new System.Drawing.Point(6, 147);
+            gbOther.Name = "gbOther";
+            gbOther.Size = new System.Drawing.Size(412, 130);
+            gbOther.TabIndex = 17;
+            gbOther.TabStop = false;
+            gbOther.Text = "Inne";
+            tbLocale.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            tbLocale.Enabled = false;
+            tbLocale.Location = new System.Drawing.Point(6, 101);
+            tbLocale.MaxLength = 255;
+            tbLocale.Name = "tbLocale";
+            tbLocale.ReadOnly = true;
+            tbLocale.Size = new System.Drawing.Size(400, 20);
+            tbLocale.TabIndex = 12;
+            chbDisableHtmlStructureErrors.AutoSize = true;
+            chbDisableHtmlStructureErrors.Checked = true;
+            chbDisableHtmlStructureErrors.CheckState = System.Windows.Forms.CheckState.Checked;
+            chbDisableHtmlStructureErrors.Enabled = false;
+            chbDisableHtmlStructureErrors.Location = new System.Drawing.Point(6, 19);
+            chbDisableHtmlStructureErrors.Name = "chbDisableHtmlStructureErrors";
+            chbDisableHtmlStructureErrors.Size = new System.Drawing.Size(217, 17);
+            chbDisableHtmlStructureErrors.TabIndex = 10;
+            chbDisableHtmlStructureErrors.Text = "Pomijaj błędy dotyczące struktury HTML";
+            chbDisableHtmlStructureErrors.UseVisualStyleBackColor = true;
+            lLocale.AutoSize = true;
+            lLocale.Location = new System.Drawing.Point(6, 85);
+            lLocale.Name = "lLocale";
+            lLocale.Size = new System.Drawing.Size(156, 13);
+            lLocale.TabIndex = 8;
+            lLocale.Text = "Język używany podczas analizy";
+            chbReduceMemoryRequirements.AutoSize = true;
+            chbReduceMemoryRequirements.Enabled = false;
+            chbReduceMemoryRequirements.Location = new System.Drawing.Point(6, 65);
+            chbReduceMemoryRequirements.Name = "chbReduceMemoryRequirements";
+            chbReduceMemoryRequirements.Size = new System.Drawing.Size(401, 17);
+            chbReduceMemoryRequirements.TabIndex = 11;
+            chbReduceMemoryRequirements.Text = "Nie wyświetlaj mapy i elementów strony, aby zmniejszyć ilość potrzebnej pamięci";
+            chbReduceMemoryRequirements.UseVisualStyleBackColor = true;
+            gbExternalLinks.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            gbExternalLinks.Controls.Add(chbCheckExternalLinks);
+            gbExternalLinks.Location = new System.Drawing.Point(6, 100);
+            gbExternalLinks.Name = "gbExternalLinks";
+            gbExternalLinks.Size = new System.Drawing.Size(412, 41);
+            gbExternalLinks.TabIndex = 16;
+            gbExternalLinks.TabStop = false;
+            gbExternalLinks.Text = "Linki zewnętrzne";
+            chbCheckExternalLinks.AutoSize = true;
+            chbCheckExternalLinks.Enabled = false;
+            chbCheckExternalLinks.Location = new System.Drawing.Point(6, 19);
+            chbCheckExternalLinks.Name = "chbCheckExternalLinks";
+            chbCheckExternalLinks.Size = new System.Drawing.Size(153, 17);
+            chbCheckExternalLinks.TabIndex = 12;
+            chbCheckExternalLinks.Text = "Sprawdzaj zewnętrzne linki";
+            chbCheckExternalLinks.UseVisualStyleBackColor = true;
+            gbInternalLinks.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            gbInternalLinks.Controls.Add(chbIncludeUrlsWithHttpsScheme);
+            gbInternalLinks.Controls.Add(chbIncludeUrlsWithHttpScheme);
+            gbInternalLinks.Controls.Add(chbIncludeUrlsWithSubdomain);
+            gbInternalLinks.Location = new System.Drawing.Point(6, 6);
+            gbInternalLinks.Name = "gbInternalLinks";
+            gbInternalLinks.Size = new System.Drawing.Size(410, 88);
+            gbInternalLinks.TabIndex = 13;
+            gbInternalLinks.TabStop = false;
+            gbInternalLinks.Text = "Linki wewnętrzne";
+            chbIncludeUrlsWithHttpsScheme.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            chbIncludeUrlsWithHttpsScheme.AutoEllipsis = true;
+            chbIncludeUrlsWithHttpsScheme.Enabled = false;
+            chbIncludeUrlsWithHttpsScheme.Location = new System.Drawing.Point(6, 42);
+            chbIncludeUrlsWithHttpsScheme.Name = "chbIncludeUrlsWithHttpsScheme";
+            chbIncludeUrlsWithHttpsScheme.Size = new System.Drawing.Size(398, 17);
+            chbIncludeUrlsWithHttpsScheme.TabIndex = 4;
+            chbIncludeUrlsWithHttpsScheme.Text = "Uwzględniaj adresy ze schematem HTTPS";
+            chbIncludeUrlsWithHttpsScheme.UseVisualStyleBackColor = true;
+            chbIncludeUrlsWithHttpScheme.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            chbIncludeUrlsWithHttpScheme.AutoEllipsis = true;
+            chbIncludeUrlsWithHttpScheme.Enabled = false;
+            chbIncludeUrlsWithHttpScheme.Location = new System.Drawing.Point(6, 19);
+            chbIncludeUrlsWithHttpScheme.Name = "chbIncludeUrlsWithHttpScheme";
+            chbIncludeUrlsWithHttpScheme.Size = new System.Drawing.Size(398, 17);
+            chbIncludeUrlsWithHttpScheme.TabIndex = 3;
+            chbIncludeUrlsWithHttpScheme.Text = "Uwzględniaj adresy ze schematem HTTP";
+            chbIncludeUrlsWithHttpScheme.UseVisualStyleBackColor = true;
+            chbIncludeUrlsWithSubdomain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            chbIncludeUrlsWithSubdomain.AutoEllipsis = true;
+            chbIncludeUrlsWithSubdomain.Enabled = false;
+            chbIncludeUrlsWithSubdomain.Location = new System.Drawing.Point(6, 65);
+            chbIncludeUrlsWithSubdomain.Name = "chbIncludeUrlsWithSubdomain";
+            chbIncludeUrlsWithSubdomain.Size = new System.Drawing.Size(398, 17);
+            chbIncludeUrlsWithSubdomain.TabIndex = 2;
+            chbIncludeUrlsWithSubdomain.Text = "Uwzględniaj adresy z subdomenami";
+            chbIncludeUrlsWithSubdomain.UseVisualStyleBackColor = true;
+            tabPageAccess.Controls.Add(gbProxy);
+            tabPageAccess.Controls.Add(gbHttpAuthorization);
+            tabPageAccess.Location = new System.Drawing.Point(4, 22);
+            tabPageAccess.Name = "tabPageAccess";
+            tabPageAccess.Size = new System.Drawing.Size(426, 343);
+            tabPageAccess.TabIndex = 3;
+            tabPageAccess.Text = "Dostęp do strony";
+            tabPageAccess.UseVisualStyleBackColor = true;
+            gbProxy.Controls.Add(chbProxyAuthorizationRequired);
+            gbProxy.Controls.Add(tbProxyPassword);
+            gbProxy.Controls.Add(lProxyPassword);
+            gbProxy.Controls.Add(tbProxyUserName);
+            gbProxy.Controls.Add(lProxyUserName);
+            gbProxy.Controls.Add(tbProxyUrl);
+            gbProxy.Controls.Add(lProxyUrl);
+            gbProxy.Controls.Add(chbUseProxy);
+            gbProxy.Location = new System.Drawing.Point(7, 134);
+            gbProxy.Name = "gbProxy";
+            gbProxy.Size = new System.Drawing.Size(412, 184);
+            gbProxy.TabIndex = 12;
+            gbProxy.TabStop = false;
+            gbProxy.Text = "Serwer PROXY";
+            chbProxyAuthorizationRequired.AutoSize = true;
+            chbProxyAuthorizationRequired.Enabled = false;
+            chbProxyAuthorizationRequired.Location = new System.Drawing.Point(6, 81);
+            chbProxyAuthorizationRequired.Name = "chbProxyAuthorizationRequired";
+            chbProxyAuthorizationRequired.Size = new System.Drawing.Size(145, 17);
+            chbProxyAuthorizationRequired.TabIndex = 5;
+            chbProxyAuthorizationRequired.Text = "Wymaga uwierzytelnienia";
+            chbProxyAuthorizationRequired.UseVisualStyleBackColor = true;
+            tbProxyPassword.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            tbProxyPassword.Enabled = false;
+            tbProxyPassword.Location = new System.Drawing.Point(6, 156);
+            tbProxyPassword.MaxLength = 255;
+            tbProxyPassword.Name = "tbProxyPassword";
+            tbProxyPassword.ReadOnly = true;
+            tbProxyPassword.Size = new System.Drawing.Size(398, 20);
+            tbProxyPassword.TabIndex = 7;
+            tbProxyPassword.UseSystemPasswordChar = true;
+            lProxyPassword.AutoSize = true;
+            lProxyPassword.Location = new System.Drawing.Point(6, 140);
+            lProxyPassword.Name = "lProxyPassword";
+            lProxyPassword.Size = new System.Drawing.Size(36, 13);
+            lProxyPassword.TabIndex = 13;
+            lProxyPassword.Text = "Hasło";
+            tbProxyUserName.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            tbProxyUserName.Enabled = false;
+            tbProxyUserName.Location = new System.Drawing.Point(6, 117);
+            tbProxyUserName.MaxLength = 255;
+            tbProxyUserName.Name = "tbProxyUserName";
+            tbProxyUserName.ReadOnly = true;
+            tbProxyUserName.Size = new System.Drawing.Size(398, 20);
+            tbProxyUserName.TabIndex = 6;
+            lProxyUserName.AutoSize = true;
+            lProxyUserName.Location = new System.Drawing.Point(6, 101);
+            lProxyUserName.Name = "lProxyUserName";
+            lProxyUserName.Size = new System.Drawing.Size(102, 13);
+            lProxyUserName.TabIndex = 11;
+            lProxyUserName.Text = "Nazwa użytkownika";
+            tbProxyUrl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            tbProxyUrl.Enabled = false;
+            tbProxyUrl.Location = new System.Drawing.Point(6, 55);
+            tbProxyUrl.MaxLength = 255;
+            tbProxyUrl.Name = "tbProxyUrl";
+            tbProxyUrl.ReadOnly = true;
+            tbProxyUrl.Size = new System.Drawing.Size(398, 20);
+            tbProxyUrl.TabIndex = 4;
+            lProxyUrl.AutoSize = true;
+            lProxyUrl.Location = new System.Drawing.Point(6, 39);
+            lProxyUrl.Name = "lProxyUrl";
+            lProxyUrl.Size = new System.Drawing.Size(74, 13);
+            lProxyUrl.TabIndex = 9;
+            lProxyUrl.Text = "Adres serwera";
+            chbUseProxy.AutoSize = true;
+            chbUseProxy.Enabled = false;
+            chbUseProxy.Location = new System.Drawing.Point(6, 19);
+            chbUseProxy.Name = "chbUseProxy";
+            chbUseProxy.Size = new System.Drawing.Size(140, 17);
+            chbUseProxy.TabIndex = 3;
+            chbUseProxy.Text = "Używaj serwera PROXY";
+            chbUseProxy.UseVisualStyleBackColor = true;
+            gbHttpAuthorization.Controls.Add(chbHttpAuthorizationRequired);
+            gbHttpAuthorization.Controls.Add(tbHttpAuthorizationPassword);
+            gbHttpAuthorization.Controls.Add(lHttpAuthorizationUserName);
+            gbHttpAuthorization.Controls.Add(lHttpAuthorizationPassword);
+            gbHttpAuthorization.Controls.Add(tbHttpAuthorizationUserName);
+            gbHttpAuthorization.Location = new System.Drawing.Point(7, 7);
+            gbHttpAuthorization.Name = "gbHttpAuthorization";
+            gbHttpAuthorization.Size = new System.Drawing.Size(412, 121);
+            gbHttpAuthorization.TabIndex = 11;
+            gbHttpAuthorization.TabStop = false;
+            gbHttpAuthorization.Text = "Autoryzacja HTTP";
+            chbHttpAuthorizationRequired.AutoSize = true;
+            chbHttpAuthorizationRequired.Enabled = false;
+            chbHttpAuthorizationRequired.Location = new System.Drawing.Point(6, 19);
+            chbHttpAuthorizationRequired.Name = "chbHttpAuthorizationRequired";
+            chbHttpAuthorizationRequired.Size = new System.Drawing.Size(184, 17);
+            chbHttpAuthorizationRequired.TabIndex = 0;
+            chbHttpAuthorizationRequired.Text = "Strona wymaga autoryzacji HTTP";
+            chbHttpAuthorizationRequired.UseVisualStyleBackColor = true;
+            tbHttpAuthorizationPassword.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            tbHttpAuthorizationPassword.Enabled = false;
+            tbHttpAuthorizationPassword.Location = new System.Drawing.Point(6, 94);
+            tbHttpAuthorizationPassword.MaxLength = 255;
+            tbHttpAuthorizationPassword.Name = "tbHttpAuthorizationPassword";
+            tbHttpAuthorizationPassword.ReadOnly = true;
+            tbHttpAuthorizationPassword.Size = new System.Drawing.Size(400, 20);
+            tbHttpAuthorizationPassword.TabIndex = 2;
+            tbHttpAuthorizationPassword.UseSystemPasswordChar = true;
+            lHttpAuthorizationUserName.AutoSize = true;
+            lHttpAuthorizationUserName.Location = new System.Drawing.Point(6, 39);
+            lHttpAuthorizationUserName.Name = "lHttpAuthorizationUserName";
+            lHttpAuthorizationUserName.Size = new System.Drawing.Size(102, 13);
+            lHttpAuthorizationUserName.TabIndex = 6;
+            lHttpAuthorizationUserName.Text = "Nazwa użytkownika";
+            lHttpAuthorizationPassword.AutoSize = true;
+            lHttpAuthorizationPassword.Location = new System.Drawing.Point(6, 78);
+            lHttpAuthorizationPassword.Name = "lHttpAuthorizationPassword";
+            lHttpAuthorizationPassword.Size = new System.Drawing.Size(36, 13);
+            lHttpAuthorizationPassword.TabIndex = 8;
+            lHttpAuthorizationPassword.Text = "Hasło";
+            tbHttpAuthorizationUserName.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            tbHttpAuthorizationUserName.Enabled = false;
+            tbHttpAuthorizationUserName.Location = new System.Drawing.Point(6, 55);
+            tbHttpAuthorizationUserName.MaxLength = 255;
+            tbHttpAuthorizationUserName.Name = "tbHttpAuthorizationUserName";
+            tbHttpAuthorizationUserName.ReadOnly = true;
+            tbHttpAuthorizationUserName.Size = new System.Drawing.Size(400, 20);
+            tbHttpAuthorizationUserName.TabIndex = 1;
+            tabLogin.Controls.Add(chbLoginBeforeBeingAnalyzed);
+            tabLogin.Controls.Add(tbLoginUrl);
+            tabLogin.Controls.Add(lLoginUrl);
+            tabLogin.Controls.Add(chbLoginRequired);
+            tabLogin.Location = new System.Drawing.Point(4, 22);
+            tabLogin.Name = "tabLogin";
+            tabLogin.Padding = new System.Windows.Forms.Padding(3);
+            tabLogin.Size = new System.Drawing.Size(426, 343);
+            tabLogin.TabIndex = 1;
+            tabLogin.Text = "Uwierzytelnianie na stronie";
+            tabLogin.UseVisualStyleBackColor = true;
+            chbLoginBeforeBeingAnalyzed.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            chbLoginBeforeBeingAnalyzed.AutoEllipsis = true;
+            chbLoginBeforeBeingAnalyzed.Enabled = false;
+            chbLoginBeforeBeingAnalyzed.Location = new System.Drawing.Point(6, 68);
+            chbLoginBeforeBeingAnalyzed.Name = "chbLoginBeforeBeingAnalyzed";
+            chbLoginBeforeBeingAnalyzed.Size = new System.Drawing.Size(412, 17);
+            chbLoginBeforeBeingAnalyzed.TabIndex = 6;
+            chbLoginBeforeBeingAnalyzed.Text = "Zaloguj przed rozpoczęciem analizy";
+            chbLoginBeforeBeingAnalyzed.UseVisualStyleBackColor = true;
+            tbLoginUrl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            tbLoginUrl.Enabled = false;
+            tbLoginUrl.Location = new System.Drawing.Point(6, 42);
+            tbLoginUrl.MaxLength = 255;
+            tbLoginUrl.Name = "tbLoginUrl";
+            tbLoginUrl.Size = new System.Drawing.Size(412, 20);
+            tbLoginUrl.TabIndex = 4;
+            lLoginUrl.AutoEllipsis = true;
+            lLoginUrl.Location = new System.Drawing.Point(6, 26);
+            lLoginUrl.Name = "lLoginUrl";
+            lLoginUrl.Size = new System.Drawing.Size(358, 13);
+            lLoginUrl.TabIndex = 5;
+            lLoginUrl.Text = "Adres strony logowania";
+            chbLoginRequired.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            chbLoginRequired.AutoEllipsis = true;
+            chbLoginRequired.Enabled = false;
+            chbLoginRequired.Location = new System.Drawing.Point(6, 6);
+            chbLoginRequired.Name = "chbLoginRequired";
+            chbLoginRequired.Size = new System.Drawing.Size(412, 17);
+            chbLoginRequired.TabIndex = 3;
+            chbLoginRequired.Text = "Umożliwiaj zalogowanie użytkownika w momencie natrafienia na stronę logowania";
+            chbLoginRequired.UseVisualStyleBackColor = true;
+            tabPageRules.Controls.Add(chbAnalyzeAllPages);
+            tabPageRules.Controls.Add(gbBlackPageRules);
+            tabPageRules.Controls.Add(gbWhitePageRules);
+            tabPageRules.Location = new System.Drawing.Point(4, 22);
+            tabPageRules.Name = "tabPageRules";
+            tabPageRules.Size = new System.Drawing.Size(426, 343);
+            tabPageRules.TabIndex = 5;
+            tabPageRules.Text = "Reguły dla stron";
+            tabPageRules.UseVisualStyleBackColor = true;
+            chbAnalyzeAllPages.AutoSize = true;
+            chbAnalyzeAllPages.Enabled = false;
+            chbAnalyzeAllPages.Location = new System.Drawing.Point(7, 9);
+            chbAnalyzeAllPages.Name = "chbAnalyzeAllPages";
+            chbAnalyzeAllPages.Size = new System.Drawing.Size(141, 17);
+            chbAnalyzeAllPages.TabIndex = 16;
+            chbAnalyzeAllPages.Text = "Analizuj wszystkie strony";
+            chbAnalyzeAllPages.UseVisualStyleBackColor = true;
+            gbBlackPageRules.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            gbBlackPageRules.Controls.Add(lbBlackPageRules);
+            gbBlackPageRules.Location = new System.Drawing.Point(7, 183);
+            gbBlackPageRules.Name = "gbBlackPageRules";
+            gbBlackPageRules.Size = new System.Drawing.Size(412, 150);
+            gbBlackPageRules.TabIndex = 18;
+            gbBlackPageRules.TabStop = false;
+            gbBlackPageRules.Text = "Strony wykluczone z analizy";
+            lbBlackPageRules.FormattingEnabled = true;
+            lbBlackPageRules.Location = new System.Drawing.Point(6, 19);
+            lbBlackPageRules.Name = "lbBlackPageRules";
+            lbBlackPageRules.Size = new System.Drawing.Size(400, 121);
+            lbBlackPageRules.TabIndex = 14;
+            gbWhitePageRules.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            gbWhitePageRules.Controls.Add(lvWhitePageRules);
+            gbWhitePageRules.Location = new System.Drawing.Point(7, 27);
+            gbWhitePageRules.Name = "gbWhitePageRules";
+            gbWhitePageRules.Size = new System.Drawing.Size(412, 150);
+            gbWhitePageRules.TabIndex = 17;
+            gbWhitePageRules.TabStop = false;
+            gbWhitePageRules.Text = "Strony przeznaczone do analizy";
+            lvWhitePageRules.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] { chWhitePageRuleContent, chWhitePageRuleNumberOfOccurrences });
+            lvWhitePageRules.FullRowSelect = true;
+            lvWhitePageRules.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+            lvWhitePageRules.HideSelection = false;
+            lvWhitePageRules.Location = new System.Drawing.Point(6, 19);
+            lvWhitePageRules.Name = "lvWhitePageRules";
+            lvWhitePageRules.Size = new System.Drawing.Size(400, 125);
+            lvWhitePageRules.TabIndex = 10;
+            lvWhitePageRules.UseCompatibleStateImageBehavior = false;
+            lvWhitePageRules.View = System.Windows.Forms.View.Details;
+            chWhitePageRuleContent.Name = "chWhitePageRuleContent";
+            chWhitePageRuleContent.Text = "Reguła";
+            chWhitePageRuleContent.Width = 250;
+            chWhitePageRuleNumberOfOccurrences.Name = "chWhitePageRuleNumberOfOccurrences";
+            chWhitePageRuleNumberOfOccurrences.Text = "Liczba wystąpień";
+            chWhitePageRuleNumberOfOccurrences.Width = 124;
+            chbTreatUnmetRulesAsErrors.AutoSize = true;
+            chbTreatUnmetRulesAsErrors.Enabled = false;
+            chbTreatUnmetRulesAsErrors.Location = new System.Drawing.Point(6, 42);
+            chbTreatUnmetRulesAsErrors.Name = "chbTreatUnmetRulesAsErrors";
+            chbTreatUnmetRulesAsErrors.Size = new System.Drawing.Size(234, 17);
+            chbTreatUnmetRulesAsErrors.TabIndex = 13;
+            chbTreatUnmetRulesAsErrors.Text = "Traktuj niespełnione reguły SEO jako błędy";
+            chbTreatUnmetRulesAsErrors.UseVisualStyleBackColor = true;
+            AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            CancelButton = bClose;
+            ClientSize = new System.Drawing.Size(434, 404);
+            Controls.Add(tabs);
+            Controls.Add(bClose);
+            FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+            Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
+            MaximizeBox = false;
+            MinimizeBox = false;
+            Name = "ConfigPreviewForm";
+            StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            Text = "Podgląd konfiguracji - AutoMagicTest";
+            tabs.ResumeLayout(false);
+            tabBasic.ResumeLayout(false);
+            gbOther.ResumeLayout(false);
+            gbOther.PerformLayout();
+            gbExternalLinks.ResumeLayout(false);
+            gbExternalLinks.PerformLayout();
+            gbInternalLinks.ResumeLayout(false);
+            tabPageAccess.ResumeLayout(false);
+            gbProxy.ResumeLayout(false);
+            gbProxy.PerformLayout();
+            gbHttpAuthorization.ResumeLayout(false);
+            gbHttpAuthorization.PerformLayout();
+            tabLogin.ResumeLayout(false);
+            tabLogin.PerformLayout();
+            tabPageRules.ResumeLayout(false);
+            tabPageRules.PerformLayout();
+            gbBlackPageRules.ResumeLayout(false);
+            gbWhitePageRules.ResumeLayout(false);
+            ResumeLayout(false);
+        }
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.Button bClose;
+        private System.Windows.Forms.TabControl tabs;
+        private System.Windows.Forms.TabPage tabBasic;
+        private System.Windows.Forms.GroupBox gbInternalLinks;
+        private System.Windows.Forms.CheckBox chbIncludeUrlsWithHttpsScheme;
+        private System.Windows.Forms.CheckBox chbIncludeUrlsWithHttpScheme;
+        private System.Windows.Forms.CheckBox chbIncludeUrlsWithSubdomain;
+        private System.Windows.Forms.TabPage tabPageAccess;
+        private System.Windows.Forms.TabPage tabLogin;
+        private System.Windows.Forms.CheckBox chbLoginBeforeBeingAnalyzed;
+        private System.Windows.Forms.TextBox tbLoginUrl;
+        private System.Windows.Forms.Label lLoginUrl;
+        private System.Windows.Forms.CheckBox chbLoginRequired;
+        private System.Windows.Forms.GroupBox gbOther;
+        private System.Windows.Forms.CheckBox chbDisableHtmlStructureErrors;
+        private System.Windows.Forms.Label lLocale;
+        private System.Windows.Forms.CheckBox chbReduceMemoryRequirements;
+        private System.Windows.Forms.GroupBox gbExternalLinks;
+        private System.Windows.Forms.CheckBox chbCheckExternalLinks;
+        private System.Windows.Forms.TextBox tbLocale;
+        private System.Windows.Forms.GroupBox gbProxy;
+        private System.Windows.Forms.CheckBox chbProxyAuthorizationRequired;
+        private System.Windows.Forms.TextBox tbProxyPassword;
+        private System.Windows.Forms.Label lProxyPassword;
+        private System.Windows.Forms.TextBox tbProxyUserName;
+        private System.Windows.Forms.Label lProxyUserName;
+        private System.Windows.Forms.TextBox tbProxyUrl;
+        private System.Windows.Forms.Label lProxyUrl;
+        private System.Windows.Forms.CheckBox chbUseProxy;
+        private System.Windows.Forms.GroupBox gbHttpAuthorization;
+        private System.Windows.Forms.CheckBox chbHttpAuthorizationRequired;
+        private System.Windows.Forms.TextBox tbHttpAuthorizationPassword;
+        private System.Windows.Forms.Label lHttpAuthorizationUserName;
+        private System.Windows.Forms.Label lHttpAuthorizationPassword;
+        private System.Windows.Forms.TextBox tbHttpAuthorizationUserName;
+        private System.Windows.Forms.TabPage tabPageRules;
+        private System.Windows.Forms.CheckBox chbAnalyzeAllPages;
+        private System.Windows.Forms.GroupBox gbBlackPageRules;
+        private System.Windows.Forms.ListBox lbBlackPageRules;
+        private System.Windows.Forms.GroupBox gbWhitePageRules;
+        private System.Windows.Forms.ListView lvWhitePageRules;
+        private System.Windows.Forms.ColumnHeader chWhitePageRuleContent;
+        private System.Windows.Forms.ColumnHeader chWhitePageRuleNumberOfOccurrences;
+        private System.Windows.Forms.CheckBox chbTreatUnmetRulesAsErrors;
+    }
+}
