@@ -1,0 +1,10 @@
+namespace AutoMagicTest.Custom
+{
+    public enum CharactersGroup
+    {
+        SmallLetters,
+        BigLetters,
+        Digits,
+        Other
+    }
+}
