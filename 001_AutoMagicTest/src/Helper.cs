@@ -128,9 +128,12 @@ namespace AutoMagicTest
             return GetApiUrl(parametersString);
         }
 
+        /// <summary>
+        /// The service's base address is the ApiUrl setting of the program's .config (App.config).
+        /// </summary>
         public static string GetApiUrl(string parameters)
         {
-            return "http://api.service.example/index.php" + parameters;
+            return System.Configuration.ConfigurationManager.AppSettings["ApiUrl"] + parameters;
         }
 
         /// <summary>
