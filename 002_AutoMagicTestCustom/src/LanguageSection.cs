@@ -68,8 +68,9 @@ namespace AutoMagicTest.Custom
 
         /// <summary>
         /// Returns the plural form index. For Polish, 0 is singular, 1 covers 2–4 (except 12–14),
-        /// and 2 is everything else. For example 22 gives 1, 12 gives 2 and 25 gives 2. Other
-        /// languages give 0 for 1 and 1 otherwise.
+        /// and 2 is everything else. For example 22 gives 1, 12 gives 2 and 25 gives 2. Russian gives
+        /// 1 for 1, 21, 31..., 2 for 2-4 (except 12-14) and 0 otherwise. Other languages give 0 for 1
+        /// and 1 otherwise.
         /// </summary>
         public static int GetPluralNumber(string code, int number)
         {
@@ -91,6 +92,21 @@ namespace AutoMagicTest.Custom
                     else
                     {
                         return 1;
+                    }
+                case "ru":
+                case "ru_RU":
+                    // The Russian texts hold the forms as 0 = many, 1 = one, 2 = few.
+                    if ((number % 10) == 1 && (number % 100) != 11)
+                    {
+                        return 1;
+                    }
+                    else if ((number % 10) >= 2 && (number % 10) <= 4 && ((number % 100) < 10 || (number % 100) >= 20))
+                    {
+                        return 2;
+                    }
+                    else
+                    {
+                        return 0;
                     }
                 default:
                     if (number == 1)

@@ -29,13 +29,22 @@ namespace Libraries.Tests
         }
 
         [Fact]
+        public void LanguageSectionPicksRussianPluralForms()
+        {
+            Assert.Equal(1, LanguageSection.GetPluralNumber("ru", 21));
+            Assert.Equal(2, LanguageSection.GetPluralNumber("ru", 3));
+            Assert.Equal(0, LanguageSection.GetPluralNumber("ru", 12));
+            Assert.Equal(0, LanguageSection.GetPluralNumber("ru", 5));
+        }
+
+        [Fact]
         public void LanguageSectionUsesTwoFormsForOtherLanguagesAndFallsBackToTheKey()
         {
-            LanguageSection ru = Section("ru");
+            LanguageSection en = Section("en");
 
-            Assert.Equal("1 plik", ru.GetPluralString("textFiles", 1));
-            Assert.Equal("5 pliki", ru.GetPluralString("textFiles", 5));
-            Assert.Equal("textMissing", ru.GetString("textMissing"));
+            Assert.Equal("1 plik", en.GetPluralString("textFiles", 1));
+            Assert.Equal("5 pliki", en.GetPluralString("textFiles", 5));
+            Assert.Equal("textMissing", en.GetString("textMissing"));
         }
 
         private class TestDatabase : Database
