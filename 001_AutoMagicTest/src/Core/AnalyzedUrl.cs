@@ -109,9 +109,9 @@ namespace AutoMagicTest.Core
             analyzedUrl.Method = versionForm.Form.Method;
             analyzedUrl.Parameters = parameters;
 
-            // Compares against the original lower-case "post", not the upper-case Method; the
-            // whole action, query included, is kept.
-            if (versionForm.Form.Method == "post")
+            // Method is stored upper-case (Form.Method); for POST the whole action, query
+            // included, is kept.
+            if (versionForm.Form.Method == "POST")
             {
                 analyzedUrl.Url = versionForm.Form.Action;
                 return analyzedUrl;

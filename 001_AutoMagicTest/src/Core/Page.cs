@@ -187,9 +187,9 @@ namespace AutoMagicTest.Core {
         /// </summary>
         /// <returns>Path or empty</returns>
         public string GetAttachmentFilesPath() {
-            // Unlike the version path, this uses the version Name as the directory and the page Id
-            // within it.
-            return Id > 0 ? Settings.ProjectDatabasesPath + Version.Project.GetSafeFileName() + "\\" + Version.Name + "\\" + Id : string.Empty;
+            // Inside the version's directory (named by the version Id, as Version.GetAttachmentFilesPath),
+            // so deleting the version removes it; the page Id names the directory.
+            return Id > 0 ? Settings.ProjectDatabasesPath + Version.Project.GetSafeFileName() + "\\" + Version.Id + "\\" + Id : string.Empty;
         }
 
         /// <summary>

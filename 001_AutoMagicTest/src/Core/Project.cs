@@ -93,7 +93,7 @@ namespace AutoMagicTest.Core {
         public static Project LoadFromDatabase(string fileName) {
             var database = new ProjectDatabase.Database(fileName);
             var project = database.ProjectTable.Load();
-            project.Database = database;
+            if (project != null) project.Database = database;
             return project;
         }
         private void SetBaseUrlAndDomain() {

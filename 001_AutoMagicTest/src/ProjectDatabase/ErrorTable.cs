@@ -6,6 +6,8 @@ using System.Collections.Generic;
 
 namespace AutoMagicTest.ProjectDatabase
 {
+    using Error = AutoMagicTest.Core.Error;
+
     /// <summary>
     /// Stores detected errors per page, split into groups (1 Main, 2 SEO). Type and Group are cast
     /// to and from ErrorType and ErrorGroup, so the lookup table Ids must match those enums.

@@ -8,6 +8,8 @@ using AutoMagicTest.Forms.Data;
 
 namespace AutoMagicTest.ProjectDatabase
 {
+    using VersionForm = AutoMagicTest.Core.VersionForm;
+
     public class FormTable : Table, ITable
     {
         public FormTable(Database database) : base(database)
@@ -19,7 +21,7 @@ namespace AutoMagicTest.ProjectDatabase
 
         public override string GetName()
         {
-            return "Project";
+            return "Form";
         }
 
         /// <summary>

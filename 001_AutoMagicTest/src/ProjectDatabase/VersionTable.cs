@@ -8,6 +8,8 @@ using AutoMagicTest.Core;
 
 namespace AutoMagicTest.ProjectDatabase
 {
+    using VersionForm = AutoMagicTest.Core.VersionForm;
+
     /// <summary>
     /// Classe responsável por interagir diretamente com a tabela Version do banco de dados
     /// </summary>

@@ -181,9 +181,8 @@ namespace AutoMagicTest.Forms.Data
                         newPropertySet.Properties.Add((DefaultProperty)((DefaultProperty)property).Clone());
                         break;
                 }
-                // Each cloned property keeps its Set pointing at this source set, because Clone
-                // copies Set.
-                property.Set = this;
+                // Clone copies Set, so the clone just added is pointed at the new set.
+                newPropertySet.Properties[newPropertySet.Properties.Count - 1].Set = newPropertySet;
             }
             return newPropertySet;
         }

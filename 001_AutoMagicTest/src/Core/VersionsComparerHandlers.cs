@@ -1,0 +1,13 @@
+namespace AutoMagicTest.Core
+{
+    // Handlers of the VersionsComparer events; the comparer raises each of them on the
+    // synchronization context it was created on.
+
+    public delegate void VersionsComparerStartingPrepareDataHandler();
+
+    public delegate void VersionsComparerEndingPrepareDataHandler(VersionsComaprerEndingPrepareDataArgs args);
+
+    public delegate void VersionsComparerChangedHandler(VersionsComaprerChangedArgs args);
+
+    public delegate void VersionsComparerCompletedHandler(VersionsComaprerCompletedArgs args);
+}
