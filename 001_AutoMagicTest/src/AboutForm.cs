@@ -37,20 +37,29 @@ namespace AutoMagicTest
 
             ShowLicense();
 
-            try
-            {
-                tbComputerCode.Text = ComputerUID.Get(false);
-            }
-            catch (Exception ex)
-            {
-                // WMI may be missing; the code stays empty and the service gets none.
-                Log.Write(ex);
-            }
+            tbComputerCode.Text = GetComputerCode();
 
             _refusedText = lActivationRefused.Text;
 
             _codeError = new Error(_errorManager, tbCode, lCode);
             _codeError.Validating += Code_Validating;
+        }
+
+        /// <summary>
+        /// The computer code (ComputerUID) that the service requests carry; empty when WMI cannot
+        /// be read.
+        /// </summary>
+        public static string GetComputerCode()
+        {
+            try
+            {
+                return ComputerUID.Get(false);
+            }
+            catch (Exception ex)
+            {
+                Log.Write(ex);
+                return string.Empty;
+            }
         }
 
         /// <summary>
