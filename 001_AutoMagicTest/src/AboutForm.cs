@@ -70,8 +70,7 @@ namespace AutoMagicTest
             string[] texts = GetLicenseTexts(Settings.License, Helper.TimeIsEnd, _l);
 
             lLicenseState.Text = texts[0];
-            lLicenseDate.Text = texts[1];
-            lLicenseDateValue.Text = texts[2];
+            lLicenseDate.Text = texts[1] + " " + texts[2];
         }
 
         /// <summary>
