@@ -7,6 +7,7 @@ using AutoMagicTest.Custom;
 using System.Drawing;
 using System.Globalization;
 using AutoMagicTest.Core.PageRules;
+using Error = AutoMagicTest.Custom.Error;
 
 namespace AutoMagicTest
 {

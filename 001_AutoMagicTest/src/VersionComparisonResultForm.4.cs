@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using Error = AutoMagicTest.Core.Error;
 
 namespace AutoMagicTest
 {
@@ -359,7 +360,7 @@ namespace AutoMagicTest
             // A4 pages with 10 point margins on each side.
             iTextSharp.text.Document doc = new iTextSharp.text.Document(PageSize.A4, 10f, 10f, 10f, 10f);
             // Cp1250 lets the Helvetica font encode Central European characters in the labels.
-            iTextSharp.text.Font font = FontFactory.GetFont("Helvetica", "Cp1250", 8f, 0, iTextSharp.text.BaseColor.BLACK);
+            iTextSharp.text.Font font = FontFactory.GetFont("Helvetica", "Cp1250", 8f, 0, iTextSharp.text.BaseColor.Black);
 
             try
             {
@@ -430,15 +431,15 @@ namespace AutoMagicTest
         {
             PdfPCell cell;
             cell = new PdfPCell(new Phrase(textCell1, font));
-            cell.HorizontalAlignment = Element.ALIGN_LEFT;
+            cell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT;
             table.AddCell(cell);
 
             cell = new PdfPCell(new Phrase(textCell2, font));
-            cell.HorizontalAlignment = Element.ALIGN_LEFT;
+            cell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT;
             table.AddCell(cell);
 
             cell = new PdfPCell(new Phrase(textCell3, font));
-            cell.HorizontalAlignment = Element.ALIGN_LEFT;
+            cell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT;
             table.AddCell(cell);
         }
         #endregion //EXPORT_RESULT

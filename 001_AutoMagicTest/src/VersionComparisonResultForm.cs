@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using AutoMagicTest.Core;
-using AutoMagicTest.Forms;
-using AutoMagicTest.Classes;
 using AutoMagicTest.Custom;
 
 namespace AutoMagicTest
@@ -18,7 +16,7 @@ namespace AutoMagicTest
         List<Page> _pages;
         /// <summary>
         /// Fully qualified because System.Windows.Forms is also imported and has its own Form type,
-        /// so a bare Form would be ambiguous in this file.
+        /// so a bare Form would mean the window type in this file.
         /// </summary>
         List<AutoMagicTest.Forms.Form> _forms;
 

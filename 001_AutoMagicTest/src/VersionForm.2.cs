@@ -8,7 +8,6 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using AutoMagicTest.Core;
-using AutoMagicTest.DictionaryData;
 using AutoMagicTest.Forms.Data;
 using HtmlAgilityPack;
 

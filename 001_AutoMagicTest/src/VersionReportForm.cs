@@ -459,7 +459,7 @@ namespace AutoMagicTest
                     cell = new PdfPCell(new Anchor(page.AbsoluteUrl, boldFont) { Reference = page.AbsoluteUrl });
                     cell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT;
                     cell.Colspan = 7;
-                    cell.BackgroundColor = iTextSharp.text.BaseColor.LIGHT_GRAY;
+                    cell.BackgroundColor = iTextSharp.text.BaseColor.LightGray;
                     table.AddCell(cell);
                     foreach (string content in headers)
                     {
@@ -496,8 +496,8 @@ namespace AutoMagicTest
             var pdf = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4, 10, 10, 10, 10);
             // Both fonts use the Cp1250 encoding, so text from the report is rendered with that
             // code page's character set in Helvetica.
-            var font = iTextSharp.text.FontFactory.GetFont("Helvetica", "Cp1250", 8, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK);
-            var boldFont = iTextSharp.text.FontFactory.GetFont("Helvetica", "Cp1250", 8, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK);
+            var font = iTextSharp.text.FontFactory.GetFont("Helvetica", "Cp1250", 8, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
+            var boldFont = iTextSharp.text.FontFactory.GetFont("Helvetica", "Cp1250", 8, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black);
             try
             {
                 // These five headers match the five-column page table. The URL is not one of the
@@ -532,7 +532,7 @@ namespace AutoMagicTest
                 List<Core.Page> pages = GetPagesWithoutNoneStatusOrComment();
                 if (pages.Count > 0)
                 {
-                    iTextSharp.text.Font underlineFont = iTextSharp.text.FontFactory.GetFont("Helvetica", "Cp1250", 8, iTextSharp.text.Font.UNDERLINE, iTextSharp.text.BaseColor.BLACK);
+                    iTextSharp.text.Font underlineFont = iTextSharp.text.FontFactory.GetFont("Helvetica", "Cp1250", 8, iTextSharp.text.Font.UNDERLINE, iTextSharp.text.BaseColor.Black);
                     iTextSharp.text.Paragraph title = new iTextSharp.text.Paragraph(_l.GetString("textPageList"), boldFont);
                     title.Alignment = iTextSharp.text.Element.ALIGN_CENTER;
                     title.SpacingBefore = 10;
@@ -555,7 +555,7 @@ namespace AutoMagicTest
                         cell = new PdfPCell(new Anchor(page.Url, boldFont) { Reference = page.Url });
                         cell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT;
                         cell.Colspan = 5;
-                        cell.BackgroundColor = iTextSharp.text.BaseColor.LIGHT_GRAY;
+                        cell.BackgroundColor = iTextSharp.text.BaseColor.LightGray;
                         table.AddCell(cell);
 
                         string folder = page.GetAttachmentFilesPath();
