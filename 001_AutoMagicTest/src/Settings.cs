@@ -79,8 +79,16 @@ namespace AutoMagicTest
                     DoNotNotifyAboutNewVersion = Convert.ToInt32(key.GetValue("DoNotNotifyAboutNewVersion", 0)) == 1;
                     DoNotRemindMeOfRegistration = Convert.ToInt32(key.GetValue("DoNotRemindMeOfRegistration", 0)) == 1;
 
+                    // A value that is no UserData JSON counts as not registered.
                     string user = key.GetValue("User", string.Empty).ToString();
-                    User = user.Length > 0 ? JsonConvert.DeserializeObject<UserData>(user) : null;
+                    try
+                    {
+                        User = user.Length > 0 ? JsonConvert.DeserializeObject<UserData>(user) : null;
+                    }
+                    catch (JsonException)
+                    {
+                        User = null;
+                    }
                 }
             }
 
