@@ -1161,7 +1161,6 @@ namespace AutoMagicTest
 			this.ddbPageErrorsErrorGroup.Name = "ddbPageErrorsErrorGroup";
 			this.ddbPageErrorsErrorGroup.Size = new System.Drawing.Size(71, 22);
 			this.ddbPageErrorsErrorGroup.Text = "Wszystkie";
-			this.ddbPageErrorsErrorGroup.Click += new System.EventHandler(this.mPageStatusNone_Click);
 			// 
 			// mPageErrorsErrorGroupAll
 			// 
