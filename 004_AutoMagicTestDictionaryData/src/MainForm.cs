@@ -248,7 +248,7 @@ namespace AutoMagicTestDictionaryData
             {
                 case PropertyType.Text:
                     return string.Join(", ", (property as TextProperty).Texts);
-                case PropertyType.RandomText:
+                case PropertyType.Random:
                     StringBuilder sb = new StringBuilder();
                     RandomProperty random = property as RandomProperty;
                     if (random.SmallLetters)
