@@ -98,7 +98,7 @@ namespace AutoMagicTest.Core
                 }
                 else if (url[0] == '/')
                 {
-                    url = responseUri.Scheme + "://" + responseUri.Host + url;
+                    url = responseUri.Scheme + "://" + responseUri.Authority + url;
                 }
                 else
                 {

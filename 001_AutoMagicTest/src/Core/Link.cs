@@ -79,7 +79,7 @@ namespace AutoMagicTest.Core {
                     } else if (href.Length >= 2 && href.Substring(0, 2) == "//") {    // without scheme
                         href = responseUri.Scheme + ":" + href;
                     } else if (href[0] == '/') {      // without host and scheme
-                        href = responseUri.Scheme + "://" + responseUri.Host + href;
+                        href = responseUri.Scheme + "://" + responseUri.Authority + href;
                     } else {                          // Relative URL
                         var idx = responseUri.AbsoluteUri.LastIndexOf('/');
                         href = responseUri.AbsoluteUri.Substring(0, idx + 1) + href.TrimStart(new[] { '/' });

@@ -149,7 +149,7 @@ namespace AutoMagicTest.Forms
                 {
                     if (action[0] == '/')
                     {
-                        action = responseUri.Scheme + "://" + responseUri.Host + action;
+                        action = responseUri.Scheme + "://" + responseUri.Authority + action;
                     }
                     else
                     {
