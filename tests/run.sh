@@ -11,7 +11,7 @@ log=$(mktemp)
 status=0
 timeout 1800 xvfb-run -a mono "$runner" tests/*.Tests/bin/*.Tests.dll -noshadow 2>&1 | tee "$log" || status=$?
 
-awk '/Total: [0-9]+, Errors/ { gsub(/,/, ""); for (i = 1; i <= NF; i++) { if ($i == "Total:") t += $(i+1); if ($i == "Errors:") e += $(i+1); if ($i == "Failed:") f += $(i+1); if ($i == "Skipped:") s += $(i+1) } }
+awk '/Total: +[0-9]+, Errors/ { gsub(/,/, ""); for (i = 1; i <= NF; i++) { if ($i == "Total:") t += $(i+1); if ($i == "Errors:") e += $(i+1); if ($i == "Failed:") f += $(i+1); if ($i == "Skipped:") s += $(i+1) } }
      END { printf "%d passed, %d failed, %d skipped\n", t - e - f - s, e + f, s }' "$log"
 rm -f "$log"
 exit $status
