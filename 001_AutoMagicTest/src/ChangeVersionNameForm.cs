@@ -22,9 +22,11 @@ namespace AutoMagicTest
         {
             InitializeComponent();
             LanguageManager.Instance.UpdateControls(Controls, "General");
-            // The project manager and the version window both open it; the texts of the version
-            // window's rename command serve both.
-            Text = _l.GetString("mChangeName").Replace("&", "") + " - AutoMagicTest";
+            // The project manager and the version window both open it; the text of the version
+            // window's rename command serves both. Without that text (the key comes back) the
+            // designer's title stays.
+            string title = _l.GetString("mChangeName");
+            if (title != "mChangeName") Text = title.Replace("&", "") + " - AutoMagicTest";
             lName.Text = _gl.GetString("textName");
 
             _version = version;

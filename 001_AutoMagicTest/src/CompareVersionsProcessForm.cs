@@ -19,6 +19,9 @@ namespace AutoMagicTest
         {
             InitializeComponent();
             LanguageManager.Instance.UpdateControls(Controls, "General");
+            // Opened from the main window and the project manager; the main window's text of the
+            // comparison serves as the title.
+            Text = LanguageManager.Instance.SelectedSections["MainForm"].GetString("lCompareVersions") + " - AutoMagicTest";
 
             _versionsComparer = versionsComparer;
             _completed = false;

@@ -21,8 +21,11 @@ namespace AutoMagicTest
         {
             InitializeComponent();
             LanguageManager.Instance.UpdateControls(Controls, "General");
-            Text = _l.GetString("mOpen").Replace("&", "") + " - AutoMagicTest";
-            chProjectUrl.Text = _l.GetString("textPageAddress");
+            // A text the plug-in lacks comes back as its key; the designer's text then stays.
+            string text = _l.GetString("mOpen");
+            if (text != "mOpen") Text = text.Replace("&", "") + " - AutoMagicTest";
+            text = _l.GetString("textPageAddress");
+            if (text != "textPageAddress") chProjectUrl.Text = text;
 
             Project = null;
             new ListViewComparer(lvProjects);

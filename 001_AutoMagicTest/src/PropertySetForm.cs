@@ -32,9 +32,11 @@ namespace AutoMagicTest
             LanguageManager.Instance.UpdateControls(Controls, "General");
             // The columns have the names of the version window's lists, so they take its texts.
             LanguageManager.Instance.UpdateListViewColumns(lvProperties, "VersionForm");
-            // A set not stored yet is being added, a stored one edited.
-            Text = _l.GetString(propertySet.IsStored ? "bEditDataSet" : "bAddDataSet") + " - AutoMagicTest";
-            lName.Text = _l.GetString("chFormDataSetName");
+            // A set not stored yet is being added, a stored one edited. A text the plug-in lacks
+            // comes back as its key; the designer's title then stays.
+            string key = propertySet.IsStored ? "bEditDataSet" : "bAddDataSet";
+            if (_l.GetString(key) != key) Text = _l.GetString(key) + " - AutoMagicTest";
+            lName.Text = _gl.GetString("textName");
 
             _originalPropertySet = propertySet;
             PropertySet = propertySet.Clone() as PropertySet;
