@@ -31,7 +31,9 @@ namespace AutoMagicTest
             InitializeComponent();
             LanguageManager.Instance.UpdateControls(Controls, "UserForm", "General");
 
-            Text = _l.GetString("formTitle") + " - AutoMagicTest";
+            // A text the plug-in lacks comes back as its key; the designer's title then stays.
+            string title = _l.GetString("formTitle");
+            if (title != "formTitle") Text = title + " - AutoMagicTest";
 
             _openedByUser = openedByUser;
 

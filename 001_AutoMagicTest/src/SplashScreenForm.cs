@@ -31,7 +31,10 @@ namespace AutoMagicTest
 
             IsCurrentVersion = true;
 
-            lVersion.Text = _l.GetString("textVersion") + " " + Settings.FullVersion;
+            // Without the plug-in's text (the key comes back) the About window's label serves.
+            string version = _l.GetString("textVersion");
+            if (version == "textVersion") version = LanguageManager.Instance.SelectedSections["AboutForm"].GetString("textVersion");
+            lVersion.Text = version + " " + Settings.FullVersion;
             lLicense.Text = string.Empty;
 
             _webClient.Encoding = Encoding.UTF8;
@@ -125,7 +128,10 @@ namespace AutoMagicTest
         {
             if (timeIsEnd)
             {
-                return l.GetString("textLicense3");
+                // Without the plug-in's text (the key comes back) a trial that has ended is named
+                // with the About window's text.
+                string ended = l.GetString("textLicense3");
+                return (ended == "textLicense3" && !license.Exists) ? LanguageManager.Instance.SelectedSections["AboutForm"].GetString("textTrialVersionIsEnd") : ended;
             }
 
             string text = l.GetString(license.Exists ? "textLicense1" : "textLicense2");

@@ -22,7 +22,9 @@ namespace AutoMagicTest
             InitializeComponent();
             LanguageManager.Instance.UpdateControls(Controls, "UserForm", "General");
 
-            Text = _l.GetString("formTitle") + " - AutoMagicTest";
+            // A text the plug-in lacks comes back as its key; the designer's title then stays.
+            string title = _l.GetString("formTitle");
+            if (title != "formTitle") Text = title + " - AutoMagicTest";
 
             UserData user = Settings.User;
 
@@ -106,7 +108,10 @@ namespace AutoMagicTest
 
         private void bDelete_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show(_l.GetString("messageDelete"), "AutoMagicTest", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes && Send("delete", null))
+            string question = _l.GetString("messageDelete");
+            if (question == "messageDelete") question = _gl.GetString("bDelete") + "?";
+
+            if (MessageBox.Show(question, "AutoMagicTest", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes && Send("delete", null))
             {
                 Settings.User = null;
                 Settings.SaveToRegistry();

@@ -60,7 +60,15 @@ namespace Service
 
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + apiUrl.Port + "/");
-            listener.Start();
+            try
+            {
+                listener.Start();
+            }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine("Cannot listen on " + apiUrl + " (" + ex.Message + "); is another stand-in running?");
+                return 1;
+            }
 
             Console.WriteLine("Service stand-in on " + apiUrl + " (newest version: " + (_newestVersion ?? "-") + ", installer: " + (_installerFile ?? "-") + ")");
 
