@@ -9,6 +9,8 @@ using Version = AutoMagicTest.Core.Version;
 
 namespace AutoMagicTest.Tests
 {
+    using VersionForm = AutoMagicTest.Core.VersionForm;
+
     /// <summary>
     /// The values a form sends: from the dictionary data, from a property set and its clone, and
     /// the address a POST form is sent to.

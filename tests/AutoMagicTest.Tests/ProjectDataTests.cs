@@ -9,6 +9,8 @@ using Version = AutoMagicTest.Core.Version;
 
 namespace AutoMagicTest.Tests
 {
+    using VersionForm = AutoMagicTest.Core.VersionForm;
+
     /// <summary>
     /// The project database as the program joins it: a project saved and found again, a version
     /// stored and read back, a version deleted.
