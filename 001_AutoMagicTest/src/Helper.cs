@@ -58,7 +58,7 @@ namespace AutoMagicTest
 
                     if (randomItemProperty.MinItems == randomItemProperty.MaxItems)
                     {
-                        result = section.GetPluralString("textPostions", randomItemProperty.MinItems);
+                        result = section.GetPluralString("textPositions", randomItemProperty.MinItems);
                     }
                     else
                     {

@@ -214,7 +214,7 @@ namespace AutoMagicTest
                 {
                     if (VersionForm.SaveVersion())
                     {
-                        dgvReport.Rows[1].Cells[1].Value = _version.Name;
+                        dgvReport.Rows[2].Cells[1].Value = _version.Name;
                         return true;
                     }
                 }
@@ -389,7 +389,7 @@ namespace AutoMagicTest
                 if (pages.Count > 0)
                 {
                     file.WriteLine("\"" + _l.GetString("textPageList") + "\"");
-                    file.WriteLine("\"" + _l.GetString("textURL") + "\",\"" + _l.GetString("textMethod") + "\",\"" + _l.GetString("textParameters") + "\",\"" + _l.GetString("textStatus") + "\",\"" + _l.GetString("textComment") + "\",\"" + _l.GetString("textAttachemnts") + "\"");
+                    file.WriteLine("\"" + _l.GetString("textURL") + "\",\"" + _l.GetString("textMethod") + "\",\"" + _l.GetString("textParameters") + "\",\"" + _l.GetString("textStatus") + "\",\"" + _l.GetString("textComment") + "\",\"" + _l.GetString("textAttachments") + "\"");
                     foreach (Core.Page page in pages)
                     {
                         string folder = page.GetAttachmentFilesPath();
