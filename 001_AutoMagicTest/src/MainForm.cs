@@ -239,7 +239,9 @@ namespace AutoMagicTest
 
         private void DictionaryData_Click(object sender, EventArgs e)
         {
-            string path = Settings.ApplicationPath + "\\DictionaryData.exe";
+            // Path.Combine: under Mono a backslash in the started path makes the parent folder
+            // DictionaryData.exe's base folder, where its libraries are not found.
+            string path = Path.Combine(Settings.ApplicationPath, "DictionaryData.exe");
             if (File.Exists(path))
                 System.Diagnostics.Process.Start(path);
             else
