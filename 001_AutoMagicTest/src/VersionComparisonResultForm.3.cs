@@ -15,15 +15,16 @@ namespace AutoMagicTest
 		/// </summary>
 		private void dgvResult_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
 		{
-			// Parsed as StateChanged == (Selected != false), which is the same as comparing
-			// StateChanged with Selected.
-			if(e.StateChanged == DataGridViewElementStates.Selected != false)
+			// .NET passes the changed state alone, Mono the row's whole new state (and fills
+			// SelectedRows only afterwards); the Selected flag and the row's own Selected work
+			// with both.
+			if((e.StateChanged & DataGridViewElementStates.Selected) != 0)
 			{
 					// Stays None for header, count and blank rows, and the default branch below
 					// then clears the selection, so only the mapped rows stay selected.
 					ActionGroup nextGroup = ActionGroup.None;
 
-				if(dgvResult.SelectedRows.Count > 0)
+				if(e.Row.Selected)
 				{
 					// Rows 9, 10, 14 and 15 share one view each by loading a different list into
 					// _pages; rows 19 and 20 do the same with _forms. The list is set before the
@@ -304,15 +305,15 @@ namespace AutoMagicTest
 
 				if(areSame)
 				{
-					if(mainVersion.Config.WhitePageRules.Count != comparedVersion.Config.WhitePageRules.Count)
+					if(mainVersion.Config.BlackPageRules.Count != comparedVersion.Config.BlackPageRules.Count)
 					{ areSame = false; }
 					else
 					{
-						AutoMagicTest.Core.PageRules.IWhitePageRule pr2;
-						foreach(AutoMagicTest.Core.PageRules.IWhitePageRule pageRule in mainVersion.Config.WhitePageRules)
+						AutoMagicTest.Core.PageRules.IBlackPageRule pr2;
+						foreach(AutoMagicTest.Core.PageRules.IBlackPageRule pageRule in mainVersion.Config.BlackPageRules)
 						{
-							pr2 = comparedVersion.Config.WhitePageRules.Find(x => x.Content == pageRule.Content);
-							if(pr2 == null || pr2.Type != pageRule.Type || pr2.NumberOfOccurrences != pageRule.NumberOfOccurrences)
+							pr2 = comparedVersion.Config.BlackPageRules.Find(x => x.Content == pageRule.Content);
+							if(pr2 == null || pr2.Type != pageRule.Type)
 							{
 								areSame = false;
 								break;
@@ -632,8 +633,8 @@ namespace AutoMagicTest
 				}
 				if(page.TitleIsDifferent)
 				{
-					wbModifiedPage.Document.GetElementById("title").InnerText = page.HttpCode.ToString();
-					wbModifiedPage.Document.GetElementById("newtitle").InnerText = page.NewHttpCode.ToString();
+					wbModifiedPage.Document.GetElementById("title").InnerText = page.Title;
+					wbModifiedPage.Document.GetElementById("newTitle").InnerText = page.NewTitle;
 					wbModifiedPage.Document.GetElementById("modifiedTitle").Style = "display:block;";
 				}
 				// The section text is a plural string built from the count, so one and many forms
@@ -765,7 +766,7 @@ namespace AutoMagicTest
 			// The spans get ids so the selection handler can write the old and new values into
 			// them later.
 			AppendParagraph(wbModifiedPage, _l.GetString("textHTTPCodeChanged", new String[]{ "<span id=\"httpCode\"></span>",
-															"<span id=\"NewHttpCode\"></span>" }), "modifiedHttpCode");
+															"<span id=\"newHttpCode\"></span>" }), "modifiedHttpCode");
 			AppendParagraph(wbModifiedPage, _l.GetString("textTitleChanged", new String[]{ "&quot;<span id=\"title\"></span>&quot;",
 															"&quot;<span id=\"newTitle\"></span>&quot;" }), "modifiedTitle");
 																																									

@@ -285,26 +285,27 @@ namespace AutoMagicTest
             saveFileDialog.FileName = _versionsComperer.MainVersion.Name + "_" + _versionsComperer.ComparedVersion.Name + "." + tag;
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
+                bool result;
                 switch (tag)
                 {
                     case "xml":
-                        ExportToXml(saveFileDialog.FileName);
+                        result = ExportToXml(saveFileDialog.FileName);
                         break;
                     case "pdf":
-                        ExportToPdf(saveFileDialog.FileName);
+                        result = ExportToPdf(saveFileDialog.FileName);
                         break;
                     case "csv":
                     default:
-                        ExportToCsv(saveFileDialog.FileName);
+                        result = ExportToCsv(saveFileDialog.FileName);
                         break;
                 }
-                MessageBox.Show(_gl.GetString("messageExportSuccessful"), "AutoMagicTest", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                if (result) MessageBox.Show(_gl.GetString("messageExportSuccessful", saveFileDialog.FileName), "AutoMagicTest", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         #endregion //EVENT_HANDLERS
 
         #region EXPORT_RESULT
-        private void ExportToCsv(string fileName)
+        private bool ExportToCsv(string fileName)
         {
             try
             {
@@ -351,11 +352,13 @@ namespace AutoMagicTest
             }
             catch (IOException)
             {
-                MessageBox.Show(_gl.GetString("messageFileAccessDenied"), "AutoMagicTest", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(_gl.GetString("messageFileAccessDenied", fileName), "AutoMagicTest", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
+            return true;
         }
 
-        private void ExportToPdf(string fileName)
+        private bool ExportToPdf(string fileName)
         {
             // A4 pages with 10 point margins on each side.
             iTextSharp.text.Document doc = new iTextSharp.text.Document(PageSize.A4, 10f, 10f, 10f, 10f);
@@ -409,18 +412,21 @@ namespace AutoMagicTest
             }
             catch (IOException)
             {
-                MessageBox.Show(_gl.GetString("messageFileAccessDenied"), "AutoMagicTest", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(_gl.GetString("messageFileAccessDenied", fileName), "AutoMagicTest", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
             catch (DocumentException de)
             {
-                MessageBox.Show(_gl.GetString("messagePDFGenerateError"), "AutoMagicTest", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(_gl.GetString("messagePDFGenerateError", fileName), "AutoMagicTest", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Log.Write(de);
+                return false;
             }
             finally
             {
                 //close the document 
                 doc.Close();
             }
+            return true;
         }
 
         /// <summary>

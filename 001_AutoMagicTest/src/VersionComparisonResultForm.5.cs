@@ -9,7 +9,7 @@ using Version = AutoMagicTest.Core.Version;
 
 namespace AutoMagicTest {
  public partial class VersionComparisonResultForm:Form {
-  void ExportToXml(string fileName) {
+  bool ExportToXml(string fileName) {
    try {
     XElement node=new XElement("result");
     XElement subnode=new XElement("items");
@@ -74,8 +74,10 @@ namespace AutoMagicTest {
     // Save replaces an existing file of the same name.
     node.Save(fileName);
    } catch (IOException) {
-    MessageBox.Show(_gl.GetString("messageFileAccessDenied"),"AutoMagicTest",MessageBoxButtons.OK,MessageBoxIcon.Error);
+    MessageBox.Show(_gl.GetString("messageFileAccessDenied",fileName),"AutoMagicTest",MessageBoxButtons.OK,MessageBoxIcon.Error);
+    return false;
    }
+   return true;
   }
   /// <summary>
   /// Each label is set on both tab sets (the controls with and without the "2" suffix), so the two
