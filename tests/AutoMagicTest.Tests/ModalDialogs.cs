@@ -45,6 +45,13 @@ namespace AutoMagicTest.Tests
             return this;
         }
 
+        /// <summary>Acts on a message box (Mono's MessageBoxForm), e.g. reads and answers it.</summary>
+        public ModalDialogs OnMessageBox(Action<Form> action)
+        {
+            _steps.Enqueue(Tuple.Create<Func<Form, bool>, Action<Form>>(x => x.GetType().Name == "MessageBoxForm", action));
+            return this;
+        }
+
         private void Tick(object sender, EventArgs e)
         {
             Form[] open = Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal && !_answered.Contains(x)).ToArray();

@@ -17,11 +17,19 @@ namespace AutoMagicTest.Tests
     /// the port of this assembly's ApiUrl setting, started with a newer version than the
     /// program's.
     /// </summary>
-    public sealed class ServiceStandIn : IDisposable
+    public class ServiceStandIn : IDisposable
     {
         private readonly Process _process;
 
         public ServiceStandIn()
+            : this("9.0")
+        {
+        }
+
+        /// <summary>
+        /// Starts the stand-in with the given arguments (newest version, installer file).
+        /// </summary>
+        protected ServiceStandIn(string arguments)
         {
             string testBin = AppDomain.CurrentDomain.BaseDirectory;
             string folder = Path.Combine(TestEnvironment.ApplicationPath, "service-" + Guid.NewGuid().ToString("N"));
@@ -31,7 +39,7 @@ namespace AutoMagicTest.Tests
             File.Copy(Path.Combine(testBin, "Newtonsoft.Json.dll"), Path.Combine(folder, "Newtonsoft.Json.dll"));
             File.Copy(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, Path.Combine(folder, "AutoMagicTest.exe.config"));
 
-            _process = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(folder, "Service.exe") + "\" 9.0") { UseShellExecute = false });
+            _process = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(folder, "Service.exe") + "\" " + arguments) { UseShellExecute = false });
 
             int port = new Uri(ConfigurationManager.AppSettings["ApiUrl"]).Port;
 
