@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
@@ -235,13 +236,14 @@ namespace AutoMagicTest.Tests
         }
 
         [Fact]
-        public void WithNoticesOffAnOldProjectFileLeadsToTheMigrationQuestion()
+        public void ProjectsAreListedAndWithNoticesOffAnOldProjectFileLeadsToTheMigrationQuestion()
         {
             string folder = MainWindow.NewProgramFolder();
             string projects = Path.Combine(folder, "projects") + "/";
             var messages = new List<string>();
 
             Directory.CreateDirectory(projects);
+            new Project("http://shop.example.com/").CreateDatabase(projects);
             var project = new Project("http://old.example.com/");
             project.CreateDatabase(projects);
             using (var connection = new SQLiteConnection("Data Source=" + project.Database.Path + ";Version=3;"))
@@ -275,7 +277,8 @@ namespace AutoMagicTest.Tests
                     Assert.Equal(LanguageManager.Instance.SelectedSections["MainForm"].GetString("messageNeedsMigration"), messages[0]);
                     Assert.Contains("Migration.exe", messages[1]);
                     Assert.True(Helper.DatabasesNeedsMigration);
-                    Assert.Empty(Helper.Projects);
+                    // The old file is left out of the list.
+                    Assert.Equal(new object[] { "http://shop.example.com/" }, ((ComboBox)x.Controls["cbUrl"]).Items.Cast<object>());
                 }));
 
                 Assert.Null(dialogs.Error);
