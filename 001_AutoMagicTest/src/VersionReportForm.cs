@@ -267,7 +267,7 @@ namespace AutoMagicTest
 
                     // On failure the exporter has already shown its own message, so nothing more
                     // is shown here.
-                    if (result) MessageBox.Show(_gl.GetString("messageExportSuccessful"), "AutoMagicTest", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (result) MessageBox.Show(_gl.GetString("messageExportSuccessful", saveFileDialog.FileName), "AutoMagicTest", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
         }
