@@ -111,8 +111,9 @@ namespace AutoMagicTest
                     {
                         vf.ShowDialog();
 
-                        // Only stored versions get a row and an autocomplete entry.
-                        if (v.IsStored)
+                        // Only stored versions that VersionForm did not delete get a row and an autocomplete
+                        // entry.
+                        if (v.IsStored && !vf.VersionIsDeleted)
                         {
                             ListViewItem item = CreateItemByVersion(v);
                             lvVersions.Items.Insert(0, item);
@@ -141,7 +142,7 @@ namespace AutoMagicTest
                 {
                     vf.ShowDialog();
 
-                    if (v.IsStored)
+                    if (v.IsStored && !vf.VersionIsDeleted)
                     {
                         ListViewItem item = CreateItemByVersion(v);
                         lvVersions.Items.Insert(0, item);

@@ -53,6 +53,7 @@ namespace AutoMagicTest
             cbType.Items.Add(_l.GetString("textPageRuleTypeEqual"));
             cbType.Items.Add(_l.GetString("textPageRuleTypeSubUrl"));
             cbType.Items.Add(_l.GetString("textPageRuleTypePhrases"));
+            cbType.Items.Add(_l.GetString("textPageRuleTypePattern"));
         }
 
         private void WhitePageRuleForm_Shown(object sender, EventArgs e)

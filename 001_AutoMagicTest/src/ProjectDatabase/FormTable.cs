@@ -388,6 +388,17 @@ namespace AutoMagicTest.ProjectDatabase
             command.CommandText = @"DELETE FROM FormCheckBox WHERE FormId = @FormId;";
             command.ExecuteNonQuery();
 
+            // Element values, options and property sets go through the form Id as well, since a
+            // form built from its Id alone has no element lists.
+            command.CommandText = @"DELETE FROM FormRadioButtonValue WHERE FormRadioButtonId IN (SELECT Id FROM FormRadioButton WHERE FormId = @FormId);
+                                    DELETE FROM FormSelectOption WHERE FormSelectId IN (SELECT Id FROM FormSelect WHERE FormId = @FormId);
+                                    DELETE FROM FormPropertyText WHERE FormPropertyId IN (SELECT p.Id FROM FormProperty AS p INNER JOIN FormPropertySet AS s ON s.Id = p.FormPropertySetId WHERE s.FormId = @FormId);
+                                    DELETE FROM FormPropertyRandom WHERE FormPropertyId IN (SELECT p.Id FROM FormProperty AS p INNER JOIN FormPropertySet AS s ON s.Id = p.FormPropertySetId WHERE s.FormId = @FormId);
+                                    DELETE FROM FormPropertyRandomItem WHERE FormPropertyId IN (SELECT p.Id FROM FormProperty AS p INNER JOIN FormPropertySet AS s ON s.Id = p.FormPropertySetId WHERE s.FormId = @FormId);
+                                    DELETE FROM FormProperty WHERE FormPropertySetId IN (SELECT Id FROM FormPropertySet WHERE FormId = @FormId);
+                                    DELETE FROM FormPropertySet WHERE FormId = @FormId;";
+            command.ExecuteNonQuery();
+
             // Radio button values are keyed by radio button Id rather than form Id, so they are
             // deleted for each button before the FormRadioButton rows go.
             foreach (RadioButton radioButton in form.RadioButtons)

@@ -657,6 +657,15 @@ namespace AutoMagicTest.ProjectDatabase
                     command.CommandText = "DELETE FROM VersionPageForm WHERE VersionId = @VersionId;";
                     command.ExecuteNonQuery();
 
+                    // Rows hanging on the run's pages and files go by VersionId as well, since the
+                    // lists the calls below walk are empty when the run's data was not loaded.
+                    command.CommandText = @"DELETE FROM Link WHERE PageId IN (SELECT Id FROM Page WHERE VersionId = @VersionId);
+                                            DELETE FROM Error WHERE PageId IN (SELECT Id FROM Page WHERE VersionId = @VersionId);
+                                            DELETE FROM PageParameter WHERE PageId IN (SELECT Id FROM Page WHERE VersionId = @VersionId);
+                                            DELETE FROM ContentFilePage WHERE ContentFileId IN (SELECT Id FROM ContentFile WHERE VersionId = @VersionId);
+                                            DELETE FROM ContentFile WHERE VersionId = @VersionId;";
+                    command.ExecuteNonQuery();
+
                     Database.PageRuleTable.Delete(command, version);
                     Database.ContentFileTable.DeleteByVersion(command, version);
                     Database.ErrorTable.DeleteByVersion(command, version);
