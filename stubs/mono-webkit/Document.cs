@@ -18,7 +18,7 @@ namespace Mono.WebKit
     public abstract class Node : INode
     {
         internal readonly Hap.HtmlNode _node;
-        private readonly Document _owner;
+        protected readonly Document _owner;
 
         protected Node(Document owner, Hap.HtmlNode node)
         {
@@ -160,12 +160,9 @@ namespace Mono.WebKit
 
     public class Element : Node, IElement
     {
-        private readonly Document _document;
-
         internal Element(Document document, Hap.HtmlNode node)
             : base(document, node)
         {
-            _document = document;
         }
 
         public override NodeType Type { get { return NodeType.Element; } }
@@ -196,11 +193,11 @@ namespace Mono.WebKit
             get { return _node.OuterHtml; }
             set
             {
-                if (_document.DocumentElement != this)
+                if (_owner.DocumentElement != this)
                 {
                     throw new NotSupportedException("Only the document element's outer HTML can be set.");
                 }
-                _document.Browser.LoadDocument(value, "about:blank");
+                _owner.Browser.LoadDocument(value, "about:blank");
             }
         }
 
