@@ -2,7 +2,7 @@
 # Builds the whole product with its tests, then runs every test assembly with Mono under Xvfb.
 set -eu -o pipefail
 cd "$(dirname "$0")/.."
-export DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1 MONO_IOMAP=all
+export DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1 MONO_IOMAP=all MONO_BROWSER_ENGINE=webkit
 
 dotnet build AutoMagicTest.slnx -nologo -v q
 
