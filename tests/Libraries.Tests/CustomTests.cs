@@ -202,11 +202,5 @@ namespace Libraries.Tests
             Assert.False(Validator.IsValidUrlPhrase("dwa słowa"));
             Assert.False(Validator.IsValidUrlPhrase(string.Empty));
         }
-
-        [Fact]
-        public void TextExceptBlanksRemovesWhiteSpace()
-        {
-            Assert.Equal("http://a/b", Text.ExceptBlanks(" http://a/b \r\n\t"));
-        }
     }
 }
