@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
@@ -13,6 +12,7 @@ using AutoMagicTest.Core.PageRules;
 using AutoMagicTest.Custom;
 using iTextSharp.text.pdf;
 using Xunit;
+using static AutoMagicTest.Tests.TestForms;
 using Version = AutoMagicTest.Core.Version;
 
 namespace AutoMagicTest.Tests
@@ -32,7 +32,7 @@ namespace AutoMagicTest.Tests
 
         public TwoAnalysedVersions()
         {
-            CompareVersionsTests.LoadLanguage();
+            TestForms.LoadLanguage();
             var project = new Project(Site.Url);
             Main = Analyse(project, (Config)project.Config.Clone(), "v1");
             project.CreateDatabase(ProgramFolder + "/projects/");
@@ -77,26 +77,7 @@ namespace AutoMagicTest.Tests
         public CompareVersionsTests(ServiceStandIn service, TwoAnalysedVersions versions)
         {
             _versions = versions;
-            LoadLanguage();
-        }
-
-        public static void LoadLanguage()
-        {
-            if (LanguageManager.Instance.SelectedFile == null)
-            {
-                LanguageManager.Instance.LoadFilesFromPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../bin/languages"), "Language", "AutoMagicTest");
-                LanguageManager.Instance.SelectFile(LanguageManager.Instance.Files[0]);
-            }
-        }
-
-        private static T Get<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        private static object Call(Form form, string method, params object[] args)
-        {
-            return form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+            TestForms.LoadLanguage();
         }
 
         private string Relative(string url)

@@ -12,6 +12,7 @@ using AutoMagicTest.Core.PageRules;
 using AutoMagicTest.Custom;
 using AutoMagicTest.Forms.Data;
 using Xunit;
+using static AutoMagicTest.Tests.TestForms;
 using Version = AutoMagicTest.Core.Version;
 
 namespace AutoMagicTest.Tests
@@ -52,11 +53,7 @@ namespace AutoMagicTest.Tests
 
         public ProjectManagerTests()
         {
-            if (LanguageManager.Instance.SelectedFile == null)
-            {
-                LanguageManager.Instance.LoadFilesFromPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../bin/languages"), "Language", "AutoMagicTest");
-                LanguageManager.Instance.SelectFile(LanguageManager.Instance.Files[0]);
-            }
+            TestForms.LoadLanguage();
             // The version window loads and saves through posts to this context.
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         }
@@ -64,16 +61,6 @@ namespace AutoMagicTest.Tests
         public void Dispose()
         {
             SynchronizationContext.SetSynchronizationContext(_previous);
-        }
-
-        private static T Get<T>(object form, string name)
-        {
-            return (T) form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        private static void Press(Form form, string handler, EventArgs args = null)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, args ?? EventArgs.Empty });
         }
 
         /// <summary>

@@ -42,11 +42,7 @@ namespace AutoMagicTest.Tests
 
         public PropertyTextTests()
         {
-            if (LanguageManager.Instance.SelectedFile == null)
-            {
-                LanguageManager.Instance.LoadFilesFromPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../bin/languages"), "Language", "AutoMagicTest");
-                LanguageManager.Instance.SelectFile(LanguageManager.Instance.Files[0]);
-            }
+            TestForms.LoadLanguage();
         }
 
         [Fact]

@@ -82,11 +82,7 @@ namespace AutoMagicTest.Tests
 
         public ServiceTests(ServiceStandIn service)
         {
-            if (LanguageManager.Instance.SelectedFile == null)
-            {
-                LanguageManager.Instance.LoadFilesFromPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../bin/languages"), "Language", "AutoMagicTest");
-                LanguageManager.Instance.SelectFile(LanguageManager.Instance.Files[0]);
-            }
+            TestForms.LoadLanguage();
 
             using (RegistryKey key = Registry.CurrentUser.OpenSubKey(RegistryKeyName))
             {

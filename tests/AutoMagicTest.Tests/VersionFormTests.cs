@@ -2,12 +2,12 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using AutoMagicTest.Core;
 using AutoMagicTest.Custom;
 using Xunit;
+using static AutoMagicTest.Tests.TestForms;
 using Error = AutoMagicTest.Core.Error;
 using Version = AutoMagicTest.Core.Version;
 
@@ -21,16 +21,7 @@ namespace AutoMagicTest.Tests
     {
         public VersionFormTests()
         {
-            if (LanguageManager.Instance.SelectedFile == null)
-            {
-                LanguageManager.Instance.LoadFilesFromPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../bin/languages"), "Language", "AutoMagicTest");
-                LanguageManager.Instance.SelectFile(LanguageManager.Instance.Files[0]);
-            }
-        }
-
-        private static T Get<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            TestForms.LoadLanguage();
         }
 
         /// <summary>

@@ -2,12 +2,12 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using AutoMagicTest.Core;
 using AutoMagicTest.Custom;
 using Xunit;
+using static AutoMagicTest.Tests.TestForms;
 using Version = AutoMagicTest.Core.Version;
 
 namespace AutoMagicTest.Tests
@@ -19,21 +19,7 @@ namespace AutoMagicTest.Tests
     {
         public VersionRenameDeleteTests()
         {
-            if (LanguageManager.Instance.SelectedFile == null)
-            {
-                LanguageManager.Instance.LoadFilesFromPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../bin/languages"), "Language", "AutoMagicTest");
-                LanguageManager.Instance.SelectFile(LanguageManager.Instance.Files[0]);
-            }
-        }
-
-        private static T Get<T>(Form form, string name)
-        {
-            return (T) form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        private static void Press(Form form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+            TestForms.LoadLanguage();
         }
 
         [Fact]

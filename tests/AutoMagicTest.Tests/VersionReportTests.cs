@@ -2,13 +2,13 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using AutoMagicTest.Core;
 using AutoMagicTest.Custom;
 using iTextSharp.text.pdf;
 using Xunit;
+using static AutoMagicTest.Tests.TestForms;
 using Version = AutoMagicTest.Core.Version;
 
 namespace AutoMagicTest.Tests
@@ -21,21 +21,7 @@ namespace AutoMagicTest.Tests
     {
         public VersionReportTests()
         {
-            if (LanguageManager.Instance.SelectedFile == null)
-            {
-                LanguageManager.Instance.LoadFilesFromPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../bin/languages"), "Language", "AutoMagicTest");
-                LanguageManager.Instance.SelectFile(LanguageManager.Instance.Files[0]);
-            }
-        }
-
-        private static T Get<T>(Form form, string name)
-        {
-            return (T) form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        private static object Call(Form form, string method, params object[] args)
-        {
-            return form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+            TestForms.LoadLanguage();
         }
 
         [Fact]
