@@ -99,5 +99,20 @@ namespace DictionaryData.Tests
             Assert.Equal(3L, db.Count("PropertyName", "", ""));
             Assert.Equal(0L, db.Count("TextProperty", "", ""));
         }
+
+        [Fact]
+        public void MainProgramReadsWhatDictionaryDataStored()
+        {
+            List<IProperty> properties = Sample();
+            AutoMagicTestDictionaryData.Database db = new AutoMagicTestDictionaryData.Database(_file);
+            foreach (IProperty property in properties)
+                db.AddProperty(property);
+
+            AutoMagicTest.DictionaryDataDatabase main = new AutoMagicTest.DictionaryDataDatabase(_file);
+            List<IProperty> read = main.GetAllProperty();
+            main.Dispose();
+
+            Assert.Equal(properties.Select(Describe), read.OrderBy(x => x.Id).Select(Describe));
+        }
     }
 }
