@@ -239,7 +239,7 @@ namespace AutoMagicTest
                 listView.Items.Add(item);
             }
             listView.EndUpdate();
-            bErrorPagesOpenPage.Enabled = false;
+            (listView == lvPageErrors ? bPageErrorsOpenPage : bErrorPagesOpenPage).Enabled = false;
         }
 
         private void SelectPageOnTree(Core.Page page)

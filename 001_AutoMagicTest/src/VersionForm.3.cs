@@ -374,7 +374,6 @@ namespace AutoMagicTest
             FilterErrorGroupAll(mPageErrorsErrorGroupAll, _filterPageErrorsGroups, ddbPageErrorsErrorGroup);
             if (tvPages.SelectedNode != null)
                 ShowPageErrors(tvPages.SelectedNode.Tag as Page, lvPageErrors, _filterPageErrorsGroups);
-            bPageErrorsOpenPage.Enabled = false;
         }
 
         private void mPageErrorsErrorGroup_Click(object sender, EventArgs e)
@@ -382,7 +381,6 @@ namespace AutoMagicTest
             FilterErrorGroup(sender as ToolStripMenuItem, _filterPageErrorsGroups, ddbPageErrorsErrorGroup, mPageErrorsErrorGroupAll);
             if (tvPages.SelectedNode != null)
                 ShowPageErrors(tvPages.SelectedNode.Tag as Page, lvPageErrors, _filterPageErrorsGroups);
-            bPageErrorsOpenPage.Enabled = false;
         }
 
         /// <summary>

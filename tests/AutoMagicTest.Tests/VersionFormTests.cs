@@ -135,6 +135,27 @@ namespace AutoMagicTest.Tests
         }
 
         [Fact]
+        public void ShowingAPageLeavesTheErrorPagesOpenButtonAsItsSelectionSets()
+        {
+            Version version = StoreVersion();
+
+            WithVersionForm(version, (form, tree) =>
+            {
+                ListView errorPages = Get<ListView>(form, "lvErrorPages");
+                ListView errorPageErrors = Get<ListView>(form, "lvErrorPageErrors");
+                ToolStripButton open = Get<ToolStripButton>(form, "bErrorPagesOpenPage");
+                Get<TabControl>(form, "tabs").SelectedTab = Get<TabPage>(form, "tpErrorPages");
+                errorPages.Items[0].Selected = true;
+                errorPageErrors.Items.Cast<ListViewItem>().First(x => ((Error)x.Tag).Type == ErrorType.LinkToErrorPage).Selected = true;
+                Assert.True(open.Enabled);
+
+                tree.SelectedNode = tree.Nodes[0];
+                Assert.True(open.Enabled);
+                Assert.False(Get<ToolStripButton>(form, "bPageErrorsOpenPage").Enabled);
+            });
+        }
+
+        [Fact]
         public void AttachmentsOfThePageAreListedByFileName()
         {
             Version version = StoreVersion();
