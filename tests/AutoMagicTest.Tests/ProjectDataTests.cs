@@ -158,6 +158,18 @@ namespace AutoMagicTest.Tests
         }
 
         [Fact]
+        public void LinkWithAnAddressInItsQueryIsTypedByItsOwnScheme()
+        {
+            Project project = new Project("http://shop.example.test/");
+            Page root = new Page(new Version(project)) { Url = project.Url };
+
+            Link link = Link.Create(root, "http://shop.example.test/go.php?to=https://other.example.test/", "Go", new Uri(project.Url), "");
+
+            Assert.Equal(LinkType.Internal, link.Type);
+            Assert.Equal(LinkType.UnsupportedProtocol, Link.Create(root, "ftp://shop.example.test/a.zip", "Zip", new Uri(project.Url), "").Type);
+        }
+
+        [Fact]
         public void DeletedVersionTakesItsRowsAndItsPagesAttachmentsAlong()
         {
             TestEnvironment.NewProjectsFolder();

@@ -67,7 +67,7 @@ namespace AutoMagicTest.Core {
                 } else if (href.Replace(" ", string.Empty).ToLower() == "javascript:void(0);") {
                     link.Type = LinkType.UnsupportedProtocol;
                 } else {
-                    var match = Regex.Match(href, "^(?<scheme>.+):\\/+(?<other>.+)$");
+                    var match = Regex.Match(href, "^(?<scheme>.+?):\\/+(?<other>.+)$");
                     if (match.Success) {          // has scheme
                         var scheme = match.Groups["scheme"].Value;
                         href = scheme + "://" + match.Groups["other"].Value;
