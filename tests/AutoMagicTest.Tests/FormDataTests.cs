@@ -74,6 +74,23 @@ namespace AutoMagicTest.Tests
         }
 
         [Fact]
+        public void RandomItemsOfASelectReachTheirMaximum()
+        {
+            Form form = CreateForm("get", "send.php");
+            Select select = new Select(form) { Name = "colour", Multiple = true };
+            select.Options.Add(new SelectOption(select) { Name = "Red", Value = "red" });
+            select.Options.Add(new SelectOption(select) { Name = "Blue", Value = "blue" });
+            form.Selects.Add(select);
+            PropertySet set = form.GetDefaultPropertySet();
+            int index = set.Properties.FindIndex(x => x.FormElement == select);
+            set.Properties[index] = new RandomItemProperty(set) { FormElement = select, FormElementType = FormElementType.Select, MinItems = 1, MaxItems = 2 };
+
+            var counts = Enumerable.Range(0, 60).Select(x => set.CreateParameters().Count(y => y.Name == "colour")).Distinct().OrderBy(x => x);
+
+            Assert.Equal(new[] { 1, 2 }, counts);
+        }
+
+        [Fact]
         public void PostFormKeepsTheQueryOfItsAction()
         {
             Form form = CreateForm("post", "send.php?step=2");

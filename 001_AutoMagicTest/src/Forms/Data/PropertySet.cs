@@ -93,12 +93,13 @@ namespace AutoMagicTest.Forms.Data
                         {
                             var select = property.FormElement as Select;
                             // MaxItems is capped at the option count, e.g. MaxItems 5 with 3
-                            // options gives an upper bound of 3.
+                            // options gives an upper bound of 3; GetInteger excludes its upper
+                            // bound, hence the + 1.
                             var items = ValueGenerator.GetInteger(
                                 rndItemProperty.MinItems,
-                                rndItemProperty.MaxItems <= select.Options.Count
+                                (rndItemProperty.MaxItems <= select.Options.Count
                                     ? rndItemProperty.MaxItems
-                                    : select.Options.Count);
+                                    : select.Options.Count) + 1);
                             // Every chosen index adds its own parameter with the select's name,
                             // which is how several values of one select are sent.
                             foreach (var selectedItemId in ValueGenerator.GetIntegerList(items, select.Options.Count))
