@@ -170,6 +170,16 @@ namespace AutoMagicTest.Tests
         }
 
         [Fact]
+        public void ContentFileLosesItsNumberQueryWhateverTheLengthOfItsName()
+        {
+            Project project = new Project("http://shop.example.test/");
+            Version version = new Version(project);
+
+            Assert.Equal("http://shop.example.test/a", ContentFile.Create(version, "a?1", new Uri(project.Url), ContentFileType.JS, "").Url);
+            Assert.Equal("http://shop.example.test/style.css", ContentFile.Create(version, "style.css?123", new Uri(project.Url), ContentFileType.CSS, "").Url);
+        }
+
+        [Fact]
         public void DeletedVersionTakesItsRowsAndItsPagesAttachmentsAlong()
         {
             TestEnvironment.NewProjectsFolder();

@@ -77,7 +77,7 @@ namespace AutoMagicTest.Core
             if (m.Success)
             {
                 url = m.Groups["file"].Value;
-                if (url.Substring(url.Length - 4) == ".php")
+                if (url.EndsWith(".php"))
                 {
                     url = url + m.Groups["end"].Value;
                 }
