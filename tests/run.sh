@@ -7,11 +7,29 @@ export DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1 MONO_IOMAP=all MONO_BROWSER
 dotnet build AutoMagicTest.slnx -nologo -v q
 
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-log=$(mktemp)
-status=0
-timeout 1800 xvfb-run -a mono "$runner" tests/*.Tests/bin/*.Tests.dll -noshadow 2>&1 | tee "$log" || status=$?
+status=0 finished=0 failed=0 skipped=0
+for dll in tests/*.Tests/bin/*.Tests.dll; do
+    name=$(basename "$dll" .dll)
+    log=$(mktemp)
+    timeout 1200 xvfb-run -a mono "$runner" "$dll" -noshadow -verbose > "$log" 2>&1 &
+    pid=$!
+    # Now and then Mono hangs unloading the tests' app domain after the last test has finished:
+    # once the assembly reports Finished, the runner gets a minute to exit, then it is stopped.
+    while kill -0 $pid 2>/dev/null && ! grep -q "Finished: *$name\$" "$log"; do sleep 1; done
+    for i in $(seq 60); do kill -0 $pid 2>/dev/null || break; sleep 1; done
+    if kill -0 $pid 2>/dev/null; then
+        pkill -f "xunit.console.exe $dll" || true
+        echo "$name: the runner did not exit after its tests finished; stopped"
+    fi
+    wait $pid || true
+    grep -v -e "\[STARTING\]" -e "\[FINISHED\]" "$log" || true
+    grep -q "Finished: *$name\$" "$log" || { echo "$name: the runner ended before its tests finished"; status=1; }
+    finished=$((finished + $(grep -c "\[FINISHED\]" "$log" || true)))
+    failed=$((failed + $(grep -c "\[FAIL\]" "$log" || true)))
+    skipped=$((skipped + $(grep -c "\[SKIP\]" "$log" || true)))
+    rm -f "$log"
+done
 
-awk '/Total: +[0-9]+, Errors/ { gsub(/,/, ""); for (i = 1; i <= NF; i++) { if ($i == "Total:") t += $(i+1); if ($i == "Errors:") e += $(i+1); if ($i == "Failed:") f += $(i+1); if ($i == "Skipped:") s += $(i+1) } }
-     END { printf "%d passed, %d failed, %d skipped\n", t - e - f - s, e + f, s }' "$log"
-rm -f "$log"
+[ $failed -eq 0 ] || status=1
+echo "$((finished - failed - skipped)) passed, $failed failed, $skipped skipped"
 exit $status
