@@ -16,7 +16,8 @@ namespace AutoMagicTest.Tests
     /// <summary>
     /// The program's registry key HKCU\SOFTWARE\AutoMagicTest: a test starts from the values it
     /// gives (no key when the language is null) and the key is put back as it was afterwards,
-    /// Settings with it.
+    /// Settings with it. Settings.Init leaves the two flags as they were when there is no key, so
+    /// they are set here as a new process would start with them.
     /// </summary>
     public sealed class ProgramRegistry : IDisposable
     {
@@ -52,6 +53,8 @@ namespace AutoMagicTest.Tests
             }
 
             Settings.User = null;
+            Settings.DoNotNotifyAboutNewVersion = doNotNotifyAboutNewVersion;
+            Settings.DoNotRemindMeOfRegistration = doNotRemindMeOfRegistration;
         }
 
         public static object Get(string name)
