@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -181,64 +179,39 @@ namespace AutoMagicTest.Tests
             }
         }
 
-        /// <summary>
-        /// The plug-in has no texts for this window; the pane's two sentences need their
-        /// placeholders, so the window gets a section that has them for the test.
-        /// </summary>
-        private sealed class PaneTexts : ResourceManager
-        {
-            public override string GetString(string name)
-            {
-                return name == "textHTTPCodeChanged" || name == "textTitleChanged" ? "{0} / {1}" : null;
-            }
-
-            public override string GetString(string name, CultureInfo culture)
-            {
-                return GetString(name);
-            }
-        }
-
         [Fact]
         public void ModifiedPagePaneShowsTheOldAndNewCodesTitlesAndLinks()
         {
-            Dictionary<string, LanguageSection> sections = LanguageManager.Instance.SelectedSections;
-            LanguageSection own = sections["VersionComparisonResultForm"];
             var newLinks = new List<string>();
-            sections["VersionComparisonResultForm"] = new LanguageSection(new PaneTexts(), own.Code);
-            try
+
+            using (var dialogs = new ModalDialogs().On<LinksForm>(x =>
             {
-                using (var dialogs = new ModalDialogs().On<LinksForm>(x =>
-                {
-                    newLinks.AddRange(Get<ListView>(x, "lvLinks").Items.Cast<ListViewItem>().Select(y => y.SubItems[2].Text));
-                    x.Close();
-                }))
-                using (var form = new VersionComparisonResultForm(Compare(_versions.Main, _versions.Compared)))
-                {
-                    form.Show();
-                    Get<DataGridView>(form, "dgvResult").Rows[11].Selected = true;
-                    ListView pages = Get<ListView>(form, "lvModifiedPages");
-                    WebBrowser pane = Get<WebBrowser>(form, "wbModifiedPage");
-
-                    Select(pages, "missing.html");
-                    HtmlDocument document = pane.Document;
-                    Assert.Equal("404", document.GetElementById("httpCode").InnerText);
-                    Assert.Equal("200", document.GetElementById("newHttpCode").InnerText);
-                    Assert.Equal("Found", document.GetElementById("newTitle").InnerText);
-                    Assert.Equal("display:block;", document.GetElementById("modifiedHttpCode").Style);
-
-                    Select(pages, "about.html");
-                    document = pane.Document;
-                    Assert.Equal("display:none;", document.GetElementById("modifiedHttpCode").Style);
-                    Assert.Equal("display:block;", document.GetElementById("modifiedTitle").Style);
-                    Assert.Equal("\"About\" / \"About us\"", document.GetElementById("modifiedTitle").InnerText);
-
-                    document.GetElementById("newLinks").RaiseEvent("onclick");
-                    Assert.Null(dialogs.Error);
-                }
-            }
-            finally
+                newLinks.AddRange(Get<ListView>(x, "lvLinks").Items.Cast<ListViewItem>().Select(y => y.SubItems[2].Text));
+                x.Close();
+            }))
+            using (var form = new VersionComparisonResultForm(Compare(_versions.Main, _versions.Compared)))
             {
-                sections["VersionComparisonResultForm"] = own;
+                form.Show();
+                Get<DataGridView>(form, "dgvResult").Rows[11].Selected = true;
+                ListView pages = Get<ListView>(form, "lvModifiedPages");
+                WebBrowser pane = Get<WebBrowser>(form, "wbModifiedPage");
+
+                Select(pages, "missing.html");
+                HtmlDocument document = pane.Document;
+                Assert.Equal("404", document.GetElementById("httpCode").InnerText);
+                Assert.Equal("200", document.GetElementById("newHttpCode").InnerText);
+                Assert.Equal("Found", document.GetElementById("newTitle").InnerText);
+                Assert.Equal("display:block;", document.GetElementById("modifiedHttpCode").Style);
+                Assert.Equal("404 → 200", document.GetElementById("modifiedHttpCode").InnerText);
+
+                Select(pages, "about.html");
+                document = pane.Document;
+                Assert.Equal("display:none;", document.GetElementById("modifiedHttpCode").Style);
+                Assert.Equal("display:block;", document.GetElementById("modifiedTitle").Style);
+                Assert.Equal("\"About\" → \"About us\"", document.GetElementById("modifiedTitle").InnerText);
+
+                document.GetElementById("newLinks").RaiseEvent("onclick");
+                Assert.Null(dialogs.Error);
             }
 
             Assert.Equal(new[] { "gone.html", "new.html" }, newLinks.Select(Relative).OrderBy(x => x));
