@@ -218,6 +218,16 @@ namespace AutoMagicTest.Tests
         }
 
         [Fact]
+        public void ComparingTheSameVersionsAgainCountsTheirFormsOnce()
+        {
+            foreach (VersionDifferences result in new[] { Compare(_versions.Main, _versions.Compared).Result, Compare(_versions.Main, _versions.Compared).Result })
+            {
+                Assert.Equal(new[] { 1, 1, 1 }, new[] { result.Main.FormCount, result.Compared.FormCount, result.NotModifiedFormCount });
+                Assert.Empty(result.NewForms.Concat(result.DeletedForms));
+            }
+        }
+
+        [Fact]
         public void ResultIsExportedToCsvXmlAndPdfAndAFailedExportSaysSo()
         {
             string folder = TestEnvironment.NewProjectsFolder();

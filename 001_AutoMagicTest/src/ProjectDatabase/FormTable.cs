@@ -225,12 +225,14 @@ namespace AutoMagicTest.ProjectDatabase
         }
 
         /// <summary>
-        /// Appends the forms linked to a version through VersionPageForm and loads their elements
-        /// only. Property sets are loaded separately by LoadPropertySetsByVersion.
+        /// Replaces the version's form list with the forms linked to it through VersionPageForm and
+        /// loads their elements only. Property sets are loaded separately by LoadPropertySetsByVersion.
         /// </summary>
         public void LoadAllByVersion(Core.Version version)
         {
             Database.Connection.Open();
+
+            version.Forms.Clear();
 
             using (var command = Database.Connection.CreateCommand())
             {
