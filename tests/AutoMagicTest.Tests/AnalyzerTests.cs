@@ -88,6 +88,9 @@ namespace AutoMagicTest.Tests
         {
             using (var site = new TestSite())
             {
+                // An image whose bytes are not text: its size is its byte count (5), not the
+                // number of characters they decode to.
+                site.Add("/bg.png", "image/png", "\u0089PNG");
                 var project = new Project(site.Url);
                 Config config = NewConfig(project, reduceMemoryRequirements);
                 Version version;
@@ -146,6 +149,7 @@ namespace AutoMagicTest.Tests
                 Assert.Equal(5, read.ContentFiles.Count);
                 Assert.Equal(5, home.ContentFiles.Count);
                 Assert.Equal(read.ContentFiles.Sum(x => x.Size) + read.Pages.Sum(x => x.Size), read.TotalSize);
+                Assert.Equal(5, read.ContentFiles.Single(x => x.Url.EndsWith("bg.png")).Size);
 
                 Forms.Form form = read.Forms.Single().Form;
                 Assert.Equal(site.Url + "search", form.Action);

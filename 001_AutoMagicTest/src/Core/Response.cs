@@ -56,9 +56,12 @@ namespace AutoMagicTest.Core
             else if (type.Contains("javascript") || type.Contains("css") || type.Contains("image") || type.Contains("font"))
             {
                 IsContent = true;
-                // ContentSize counts decoded characters, not bytes.
-                Content = new StreamReader(response.GetResponseStream(), encoding).ReadToEnd();
-                ContentSize = Content.Length;
+                // ContentSize counts raw bytes, not decoded characters.
+                var buffer = new MemoryStream();
+                response.GetResponseStream().CopyTo(buffer);
+                var bytes = buffer.ToArray();
+                Content = encoding.GetString(bytes);
+                ContentSize = bytes.Length;
             }
         }
     }
