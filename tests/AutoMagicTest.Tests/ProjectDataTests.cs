@@ -166,6 +166,8 @@ namespace AutoMagicTest.Tests
             Link link = Link.Create(root, "http://shop.example.test/go.php?to=https://other.example.test/", "Go", new Uri(project.Url), "");
 
             Assert.Equal(LinkType.Internal, link.Type);
+            // A host that only begins with the project's host is another site.
+            Assert.Equal(LinkType.External, Link.Create(root, "http://shop.example.test.other.test/", "Other", new Uri(project.Url), "").Type);
             Assert.Equal(LinkType.UnsupportedProtocol, Link.Create(root, "ftp://shop.example.test/a.zip", "Zip", new Uri(project.Url), "").Type);
         }
 

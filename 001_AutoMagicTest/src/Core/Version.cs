@@ -347,10 +347,10 @@ namespace AutoMagicTest.Core {
                 isInternal = true;
             }
             if (isInternal) {
-                // Project.Host is put into the pattern unescaped, so its dots match any character.
-                if (Regex.IsMatch(url, "^" + pre + "(www.)?" + Project.Host, RegexOptions.IgnoreCase)) {
+                // Project.Host is escaped and must be followed by a port, path, query, fragment or the URL end.
+                if (Regex.IsMatch(url, "^" + pre + "(www\\.)?" + Regex.Escape(Project.Host) + "(?=[:/?#]|$)", RegexOptions.IgnoreCase)) {
                     isInternal = true;
-                } else if (Config.IncludeUrlsWithSubdomain && Regex.IsMatch(url, "^" + pre + "[\\-a-z0-9\\.]+\\." + Project.Host, RegexOptions.IgnoreCase)) {
+                } else if (Config.IncludeUrlsWithSubdomain && Regex.IsMatch(url, "^" + pre + "[\\-a-z0-9\\.]+\\." + Regex.Escape(Project.Host) + "(?=[:/?#]|$)", RegexOptions.IgnoreCase)) {
                     isInternal = true;
                 } else {
                     isInternal = false;
