@@ -21,6 +21,8 @@ namespace AutoMagicTest
 
             _connection.Open();
 
+            try
+            {
             using (var command = _connection.CreateCommand())
             {
                 command.CommandText = @"SELECT Id, Type, Description FROM Property;";
@@ -117,9 +119,12 @@ namespace AutoMagicTest
                 }
             }
 
-            // Only reached when nothing throws; an exception in any query leaves the connection
-            // open.
-            _connection.Close();
+            }
+            finally
+            {
+                // Runs whether or not a query throws, so the connection is always closed.
+                _connection.Close();
+            }
 
             return properties;
         }

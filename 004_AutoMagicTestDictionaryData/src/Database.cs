@@ -222,6 +222,7 @@ namespace AutoMagicTestDictionaryData {
 
             _connection.Open();
 
+            try {
             using (SQLite.SQLiteCommand command = _connection.CreateCommand()) {
                 command.CommandText = "SELECT Id, Type, Description FROM Property;";
 
@@ -310,8 +311,9 @@ namespace AutoMagicTestDictionaryData {
                         break;
                 }
             }
-
-            _connection.Close();
+            } finally {
+                _connection.Close();
+            }
 
             return properties;
         }
