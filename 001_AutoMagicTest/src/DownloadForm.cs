@@ -60,6 +60,9 @@ namespace AutoMagicTest {
         }
 
         private void DownloadForm_FormClosing(object sender, FormClosingEventArgs e) {
+            _webClient.DownloadFileCompleted -= DownloadFileCompleted;
+            _webClient.DownloadProgressChanged -= DownloadProgressChanged;
+            _webClient.CancelAsync();
             Settings.DoNotNotifyAboutNewVersion = chbDoNotNotifyAboutNewVersion.Checked;
             Settings.SaveToRegistry();
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using AutoMagicTest.Custom;
@@ -63,6 +64,31 @@ namespace AutoMagicTest.Tests
                 }
 
                 Assert.Equal(File.ReadAllBytes(InstallerStandIn.Installer), File.ReadAllBytes(Path.Combine(folder, "setup.exe")));
+            }
+        }
+
+        [Fact]
+        public void ClosingTheWindowDuringTheDownloadStartsNoInstaller()
+        {
+            using (new ProgramRegistry("ru", false, false))
+            {
+                NewVersion.NewProgramFolder();
+
+                using (var dialogs = new ModalDialogs().On<DownloadForm>(x =>
+                {
+                    MainWindow.Click(x, "bInstall");
+                    x.Close();
+                }))
+                using (var form = new DownloadForm())
+                {
+                    Assert.Equal(DialogResult.Cancel, form.ShowDialog());
+                    // A download left running would end by starting the installer and setting OK.
+                    Stopwatch stopwatch = Stopwatch.StartNew();
+                    while (stopwatch.Elapsed < TimeSpan.FromSeconds(3))
+                        Application.DoEvents();
+                    Assert.Equal(DialogResult.Cancel, form.DialogResult);
+                    Assert.Null(dialogs.Error);
+                }
             }
         }
     }
