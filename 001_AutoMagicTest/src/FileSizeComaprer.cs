@@ -18,9 +18,8 @@ namespace AutoMagicTest
 
             if (checkX.Length != 2)
             {
-                // With both malformed this returns -1 either way, so ordering between such entries
-                // is not consistent.
-                return -1;
+                // With both malformed this returns 0, so such entries compare as equal.
+                return checkY.Length != 2 ? 0 : -1;
             }
 
             if (checkY.Length != 2)
