@@ -93,8 +93,11 @@ namespace AutoMagicTest
                     }
 
                     // Drops the trailing ", " of the last entry; if no character class is enabled
-                    // the builder is empty and this throws.
-                    allowedCharacters.Remove(allowedCharacters.Length - 2, 2);
+                    // the builder is empty and is left as it is.
+                    if (allowedCharacters.Length > 0)
+                    {
+                        allowedCharacters.Remove(allowedCharacters.Length - 2, 2);
+                    }
 
                     result = section.GetString("textPropertyRandom", allowedCharacters.ToString());
                     break;

@@ -260,8 +260,9 @@ namespace AutoMagicTestDictionaryData
                     if (random.OtherCharacters.Length > 0)
                         sb.Append(random.OtherCharacters + ", ");
                     // Drops the trailing ", " left by the last part, e.g. "a-z, 0-9, " becomes
-                    // "a-z, 0-9".
-                    sb.Remove(sb.Length - 2, 2);
+                    // "a-z, 0-9"; with no part the builder is left empty.
+                    if (sb.Length > 0)
+                        sb.Remove(sb.Length - 2, 2);
                     return _l.GetString("textPropertyRandom", sb.ToString());
                 default:
                     return _l.GetString("textPropertyDefault");
