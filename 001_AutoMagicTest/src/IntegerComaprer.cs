@@ -13,7 +13,7 @@ namespace AutoMagicTest
             int a;
             if (!int.TryParse(x.ToString(), out a))
             {
-                return -1;
+                return int.TryParse(y.ToString(), out a) ? -1 : 0;
             }
             int b;
             if(!int.TryParse(y.ToString(), out b))
