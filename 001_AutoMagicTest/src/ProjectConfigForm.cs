@@ -161,7 +161,11 @@ namespace AutoMagicTest
 
                 this.Config.ReduceMemoryRequirements = this.chbReduceMemoryRequirements.Checked;
 
-                this.Config.Locale = cbLocale.SelectedItem.ToString();
+                // With no selection the locale already held in Config is kept.
+                if (cbLocale.SelectedItem != null)
+                {
+                    this.Config.Locale = cbLocale.SelectedItem.ToString();
+                }
 
                 this.Config.HttpAuthorizationRequired = this.chbHttpAuthorizationRequired.Checked;
                 // User names and URLs are trimmed. Passwords are stored as typed.

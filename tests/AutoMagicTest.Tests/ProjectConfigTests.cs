@@ -29,6 +29,8 @@ namespace AutoMagicTest.Tests
                 string folder = TestEnvironment.NewProjectsFolder();
                 var project = new Project(site.Url);
                 project.CreateDatabase(folder);
+                // A locale that this machine does not list leaves the locale box without a selection.
+                project.Config.Locale = "xx-XX";
                 Config config;
 
                 using (var dialogs = new ModalDialogs())
@@ -65,6 +67,7 @@ namespace AutoMagicTest.Tests
                 Assert.True(stored.Config.HttpAuthorizationRequired);
                 Assert.Equal("secret", stored.Config.HttpAuthorizationPassword);
                 Assert.False(stored.Config.DisableHtmlStructureErrors);
+                Assert.Equal("xx-XX", stored.Config.Locale);
                 Assert.Equal("seo", stored.Config.BlackPageRules.Single(x => x.Type == PageRuleType.Phrases).Content);
 
                 Version version;
