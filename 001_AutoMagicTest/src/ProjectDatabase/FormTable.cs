@@ -185,6 +185,9 @@ namespace AutoMagicTest.ProjectDatabase
         {
             Database.Connection.Open();
 
+            try
+            {
+
             project.Forms.Clear();
 
             using (var command = Database.Connection.CreateCommand())
@@ -221,7 +224,11 @@ namespace AutoMagicTest.ProjectDatabase
                 LoadPropertySets(form);
             }
 
-            Database.Connection.Close();
+            }
+            finally
+            {
+                Database.Connection.Close();
+            }
         }
 
         /// <summary>
@@ -231,6 +238,9 @@ namespace AutoMagicTest.ProjectDatabase
         public void LoadAllByVersion(Core.Version version)
         {
             Database.Connection.Open();
+
+            try
+            {
 
             version.Forms.Clear();
 
@@ -272,7 +282,11 @@ namespace AutoMagicTest.ProjectDatabase
                 LoadElements(vform.Form);
             }
 
-            Database.Connection.Close();
+            }
+            finally
+            {
+                Database.Connection.Close();
+            }
         }
 
         /// <summary>
@@ -672,9 +686,8 @@ namespace AutoMagicTest.ProjectDatabase
                         textInput = new TextInput(form);
 
                         textInput.Id = reader.GetInt32(0);
-                        // Name is read without a null check, although the column allows NULL. Only
-                        // Value falls back to an empty string.
-                        textInput.Name = reader.GetString(1);
+                        // Name and Value are nullable columns and fall back to an empty string.
+                        textInput.Name = (reader.IsDBNull(1)) ? string.Empty : reader.GetString(1);
                         textInput.Value = (reader.IsDBNull(2)) ? string.Empty : reader.GetString(2);
                         textInput.Type = reader.GetString(3);
                         textInput.MaxLength = reader.GetInt32(4);
