@@ -338,7 +338,10 @@ namespace AutoMagicTest.ProjectDatabase
             {
                 // In tree mode the update walks the tree from the root, so only pages reachable
                 // from RootPage are updated.
-                SavePage(command, version.RootPage);
+                if (version.RootPage != null)
+                {
+                    SavePage(command, version.RootPage);
+                }
             }
         }
 
