@@ -57,6 +57,7 @@ namespace AutoMagicTest
             tbSearch.AutoCompleteCustomSource.Clear();
             tbSearch.Text = _l.GetString("tbSearch");
             tbSearch.ForeColor = Color.Gray;
+            _searchedTextExists = false;
             LoadProject();
         }
 

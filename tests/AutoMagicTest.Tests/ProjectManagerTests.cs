@@ -143,6 +143,11 @@ namespace AutoMagicTest.Tests
             using (var form = new ProjectManagerForm(Find("http://shop.example.test/")))
             {
                 form.Show();
+                // A search typed and left, before the other project is opened.
+                Press(form, "tbSearch_Enter");
+                Get<ToolStripTextBox>(form, "tbSearch").Text = "shop 1";
+                Press(form, "tbSearch_Leave");
+                Assert.Equal(new[] { "shop 1" }, Names(form));
                 dialogs.On<OpenProjectForm>(x =>
                 {
                     ListView projects = Get<ListView>(x, "lvProjects");
@@ -156,6 +161,10 @@ namespace AutoMagicTest.Tests
                 Assert.Equal(0, dialogs.Pending);
                 Assert.Equal(new[] { "blog 1" }, Names(form));
                 Assert.Contains("http://blog.example.test/", Get<ToolStripStatusLabel>(form, "lUrl").Text);
+                // The box shows its placeholder again, so entering and leaving it searches for nothing.
+                Press(form, "tbSearch_Enter");
+                Press(form, "tbSearch_Leave");
+                Assert.Equal(new[] { "blog 1" }, Names(form));
             }
         }
 
