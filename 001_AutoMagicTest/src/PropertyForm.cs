@@ -103,8 +103,8 @@ namespace AutoMagicTest
 
                     var p1 = (RandomProperty)_property;
 
-                    nudMinCharacters.Value = p1.MinCharacters;
                     nudMaxCharacters.Value = p1.MaxCharacters;
+                    nudMinCharacters.Value = p1.MinCharacters;
                     chbSmallLetters.Checked = p1.SmallLetters;
                     chbBigLetters.Checked = p1.BigLetters;
                     chbDigits.Checked = p1.Digits;
@@ -116,8 +116,8 @@ namespace AutoMagicTest
 
                     var p2 = (RandomItemProperty)_property;
 
-                    nudMinItems.Value = p2.MinItems;
                     nudMaxItems.Value = p2.MaxItems;
+                    nudMinItems.Value = p2.MinItems;
                     break;
             }
         }
