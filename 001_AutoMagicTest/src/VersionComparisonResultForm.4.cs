@@ -144,19 +144,19 @@ namespace AutoMagicTest
                         break;
                     //tag not closed
                     case ErrorType.TagNotClosed:
-                        rtbPageErrors.SelectedText = _gl.GetString("textEmptyLink", new object[] { error.Line, error.LinePosition }) + "\n";
+                        rtbPageErrors.SelectedText = _gl.GetString("textTagNotClosed", new object[] { error.Line, error.LinePosition }) + "\n";
                         break;
                     //tag not opened
                     case ErrorType.TagNotOpened:
-                        rtbPageErrors.SelectedText = _gl.GetString("textEmptyLink", new object[] { error.Line, error.LinePosition }) + "\n";
+                        rtbPageErrors.SelectedText = _gl.GetString("textTagNotOpened", new object[] { error.Line, error.LinePosition }) + "\n";
                         break;
                     //end tag invalid here
                     case ErrorType.EndTagInvalidHere:
-                        rtbPageErrors.SelectedText = _gl.GetString("textEmptyLink", new object[] { error.Line, error.LinePosition }) + "\n";
+                        rtbPageErrors.SelectedText = _gl.GetString("textEndTagInvalidHere", new object[] { error.Line, error.LinePosition }) + "\n";
                         break;
                     //charset mismatch
                     case ErrorType.CharsetMismatch:
-                        rtbPageErrors.SelectedText = _gl.GetString("textEmptyLink") + "\n";
+                        rtbPageErrors.SelectedText = _gl.GetString("textCharsetMismatch") + "\n";
                         break;
                 }
             }
