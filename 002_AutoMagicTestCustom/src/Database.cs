@@ -34,8 +34,10 @@ namespace AutoMagicTest.Custom
             {
                 if (!CreateStructure())
                 {
-                    // A false result from CreateStructure aborts construction, but the empty file
-                    // is left behind. The next run will then treat it as existing.
+                    // A false result from CreateStructure aborts construction, and the new file
+                    // is removed so that the next run creates the structure again.
+                    _connection.Close();
+                    File.Delete(databasePath);
                     throw new Exception("Wystąpił problem z utworzeniem struktury bazy danych.");
                 }
             }
