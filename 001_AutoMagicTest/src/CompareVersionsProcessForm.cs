@@ -44,7 +44,7 @@ namespace AutoMagicTest
             progressBar.Style = ProgressBarStyle.Marquee;
         }
 
-        private void VersionsComparer_EndingPrepareData(VersionsComaprerEndingPrepareDataArgs args)
+        private void VersionsComparer_EndingPrepareData(VersionsComparerEndingPrepareDataArgs args)
         {
             lInfo.Text = "Porównywanie wersji...";
             progressBar.Style = ProgressBarStyle.Blocks;
@@ -53,12 +53,12 @@ namespace AutoMagicTest
             progressBar.Value = 0;
         }
 
-        private void VersionsComparer_Changed(VersionsComaprerChangedArgs args)
+        private void VersionsComparer_Changed(VersionsComparerChangedArgs args)
         {
             progressBar.Value = Math.Min(args.CurrentStep, progressBar.Maximum);
         }
 
-        private void VersionsComparer_Completed(VersionsComaprerCompletedArgs args)
+        private void VersionsComparer_Completed(VersionsComparerCompletedArgs args)
         {
             _completed = true;
             if (args.Error != null)

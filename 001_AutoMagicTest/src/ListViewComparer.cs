@@ -19,8 +19,8 @@ namespace AutoMagicTest
         private SortOrder _order;
 
         /// <summary>
-        /// Comparers for single columns, given the sub-item texts (e.g. FileSizeComaprer,
-        /// IntegerComaprer); a column without one is compared as text.
+        /// Comparers for single columns, given the sub-item texts (e.g. FileSizeComparer,
+        /// IntegerComparer); a column without one is compared as text.
         /// </summary>
         public Dictionary<int, IComparer> Comparers { get; private set; }
 

@@ -36,33 +36,33 @@ namespace AutoMagicTest
 							break;
 						case 9: // new pages
 							nextGroup = ActionGroup.Pages;
-							_pages = _versionsComperer.Result.NewPages;
+							_pages = _versionsComparer.Result.NewPages;
 							break;
 						case 10: // deleted pages
 							nextGroup = ActionGroup.Pages;
-							_pages = _versionsComperer.Result.DeletedPages;
+							_pages = _versionsComparer.Result.DeletedPages;
 							break;
 						case 11:
 							nextGroup = ActionGroup.ModifiedPages;
 							break;
 						case 14: // new error pages
 							nextGroup = ActionGroup.ErrorPages;
-							_pages = _versionsComperer.Result.NewErrorPages;
+							_pages = _versionsComparer.Result.NewErrorPages;
 							break;
 						case 15: // deleted error pages
 							nextGroup = ActionGroup.ErrorPages;
-							_pages = _versionsComperer.Result.DeletedErrorPages;
+							_pages = _versionsComparer.Result.DeletedErrorPages;
 							break;
 						case 16:
 							nextGroup = ActionGroup.ModifiedErrorPages;
 							break;
 						case 19: // new forms
 							nextGroup = ActionGroup.Forms;
-							_forms = _versionsComperer.Result.NewForms;
+							_forms = _versionsComparer.Result.NewForms;
 							break;
 						case 20: // deleted forms
 							nextGroup = ActionGroup.Forms;
-							_forms = _versionsComperer.Result.DeletedForms;
+							_forms = _versionsComparer.Result.DeletedForms;
 							break;
 					}
 
@@ -161,8 +161,8 @@ namespace AutoMagicTest
 		/// </summary>
 		private void ShowConfig()
 		{
-			AutoMagicTest.Core.Version mainVersion = _versionsComperer.Result.Main.Version;
-			AutoMagicTest.Core.Version comparedVersion = _versionsComperer.Result.Compared.Version;
+			AutoMagicTest.Core.Version mainVersion = _versionsComparer.Result.Main.Version;
+			AutoMagicTest.Core.Version comparedVersion = _versionsComparer.Result.Compared.Version;
 
 			chbIncludeUrlsWithHttpScheme.Checked = mainVersion.Config.IncludeUrlsWithHttpScheme;
 			chbIncludeUrlsWithHttpsScheme.Checked = mainVersion.Config.IncludeUrlsWithHttpsScheme;
@@ -437,7 +437,7 @@ namespace AutoMagicTest
 			lvModifiedPages.Items.Clear();
 
 			ListViewItem item;
-			foreach(AutoMagicTest.Core.PageDifferences page in _versionsComperer.Result.ModifiedPages)
+			foreach(AutoMagicTest.Core.PageDifferences page in _versionsComparer.Result.ModifiedPages)
 			{
 				item = new ListViewItem();
 				item.Text = page.Url;
@@ -475,7 +475,7 @@ namespace AutoMagicTest
 			lvModifiedErrorPages.Items.Clear();
 
 			ListViewItem item;
-			foreach(AutoMagicTest.Core.PageDifferences page in _versionsComperer.Result.ModifiedErrorPages)
+			foreach(AutoMagicTest.Core.PageDifferences page in _versionsComparer.Result.ModifiedErrorPages)
 			{
 				item = new ListViewItem();
 				item.Text = page.Url;

@@ -88,8 +88,8 @@ namespace AutoMagicTest
             rtbPageErrors.SelectionBullet = true;
 
             // The version name labels are refreshed on every call, whichever box is being filled.
-            lMainVersionName.Text = _versionsComperer.MainVersion.Name;
-            lComparedVersionName.Text = _versionsComperer.ComparedVersion.Name;
+            lMainVersionName.Text = _versionsComparer.MainVersion.Name;
+            lComparedVersionName.Text = _versionsComparer.ComparedVersion.Name;
 
             int errorType;
             string httpCode;
@@ -282,7 +282,7 @@ namespace AutoMagicTest
                     break;
             }
             // The suggested name joins both version names, for example "v1_v2.pdf".
-            saveFileDialog.FileName = _versionsComperer.MainVersion.Name + "_" + _versionsComperer.ComparedVersion.Name + "." + tag;
+            saveFileDialog.FileName = _versionsComparer.MainVersion.Name + "_" + _versionsComparer.ComparedVersion.Name + "." + tag;
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 bool result;
@@ -325,8 +325,8 @@ namespace AutoMagicTest
                     }
                 }
 
-                Core.Version main = _versionsComperer.Result.Main.Version;
-                Core.Version compared = _versionsComperer.Result.Compared.Version;
+                Core.Version main = _versionsComparer.Result.Main.Version;
+                Core.Version compared = _versionsComparer.Result.Compared.Version;
 
                 // Boolean settings are written as the localised words for yes and no, in the same
                 // order as the PDF rows.
@@ -387,8 +387,8 @@ namespace AutoMagicTest
                     }
                 }
 
-                Core.Version main = _versionsComperer.Result.Main.Version;
-                Core.Version compared = _versionsComperer.Result.Compared.Version;
+                Core.Version main = _versionsComparer.Result.Main.Version;
+                Core.Version compared = _versionsComparer.Result.Compared.Version;
 
                 AddRowToPdfTable(table, font, chbIncludeUrlsWithHttpScheme.Text, main.Config.IncludeUrlsWithHttpScheme ? _gl.GetString("textYes") : _gl.GetString("textNo"), compared.Config.IncludeUrlsWithHttpScheme ? _gl.GetString("textYes") : _gl.GetString("textNo"));
                 AddRowToPdfTable(table, font, chbIncludeUrlsWithHttpsScheme.Text, main.Config.IncludeUrlsWithHttpsScheme ? _gl.GetString("textYes") : _gl.GetString("textNo"), compared.Config.IncludeUrlsWithHttpsScheme ? _gl.GetString("textYes") : _gl.GetString("textNo"));

@@ -30,8 +30,8 @@ namespace AutoMagicTest {
     }
     // Settings items follow the grid rows. The main run always fills version1 and the compared run
     // fills version2, matching the grid's column order.
-    Version version1=_versionsComperer.Result.Main.Version;
-    Version version2=_versionsComperer.Result.Compared.Version;
+    Version version1=_versionsComparer.Result.Main.Version;
+    Version version2=_versionsComparer.Result.Compared.Version;
     // Flags are written as the localized yes/no strings, not as true/false, so the file's content
     // depends on the current UI language.
     subsubnode=new XElement("value",new XElement("version1",version1.Config.IncludeUrlsWithHttpScheme?_gl.GetString("textYes"):_gl.GetString("textNo")),new XElement("version2",version2.Config.IncludeUrlsWithHttpScheme?_gl.GetString("textYes"):_gl.GetString("textNo")));

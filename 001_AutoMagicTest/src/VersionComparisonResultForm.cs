@@ -11,7 +11,7 @@ namespace AutoMagicTest
         /// Both versions being compared are reached through this object; the rest of the form only
         /// displays what it holds.
         /// </summary>
-        VersionsComparer _versionsComperer;
+        VersionsComparer _versionsComparer;
         ActionGroup _currentActionGroup;
         List<Page> _pages;
         /// <summary>

@@ -106,21 +106,21 @@ namespace AutoMagicTest
             // The second argument differs from the other lists; column 2 holds file sizes and
             // needs a size-aware comparer instead of text order.
             ListViewComparer p = new ListViewComparer(lvPageFiles, 1);
-            p.Comparers[2] = new FileSizeComaprer();
+            p.Comparers[2] = new FileSizeComparer();
             new ListViewComparer(lvForms);
             new ListViewComparer(lvFormElements);
             new ListViewComparer(lvFormPages);
             new ListViewComparer(lvFormPropertySets);
             p = new ListViewComparer(lvErrorPages);
             // Error counts in column 2 are sorted as numbers, so 10 follows 9 rather than 1.
-            p.Comparers[2] = new IntegerComaprer();
+            p.Comparers[2] = new IntegerComparer();
             p = new ListViewComparer(lvErrorPageErrors);
             // Line and position columns sort as numbers.
-            p.Comparers[1] = new IntegerComaprer();
-            p.Comparers[2] = new IntegerComaprer();
+            p.Comparers[1] = new IntegerComparer();
+            p.Comparers[2] = new IntegerComparer();
             p = new ListViewComparer(lvPageErrors);
-            p.Comparers[1] = new IntegerComaprer();
-            p.Comparers[2] = new IntegerComaprer();
+            p.Comparers[1] = new IntegerComparer();
+            p.Comparers[2] = new IntegerComparer();
 
             // Rows are added in a fixed order with "0" placeholders; the cells are filled later by
             // row position, so the order must match the code that fills them.

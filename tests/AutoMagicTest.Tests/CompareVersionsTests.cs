@@ -124,7 +124,7 @@ namespace AutoMagicTest.Tests
                 })
                 .On<VersionComparisonResultForm>(x =>
                 {
-                    comparer = Get<VersionsComparer>(x, "_versionsComperer");
+                    comparer = Get<VersionsComparer>(x, "_versionsComparer");
                     shownNewPages = Get<DataGridView>(x, "dgvResult").Rows[9].Cells[2].Value.ToString();
                     x.Close();
                 }))

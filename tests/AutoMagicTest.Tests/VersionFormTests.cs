@@ -186,7 +186,7 @@ namespace AutoMagicTest.Tests
                 form.Controls.Add(list);
                 form.Show();
                 var comparer = new ListViewComparer(list);
-                comparer.Comparers[1] = new IntegerComaprer();
+                comparer.Comparers[1] = new IntegerComparer();
                 foreach (var row in new[] { new[] { "b", "100" }, new[] { "c", "9" }, new[] { "a", "10" } })
                     list.Items.Add(new ListViewItem(row));
                 Func<string> order = () => string.Concat(list.Items.Cast<ListViewItem>().Select(x => x.Text));

@@ -73,7 +73,7 @@ namespace AutoMagicTest.Core
             IsBusy = false;
             // Raised after the work ends, cancelled or not, with the partial Result; Completed
             // must have a subscriber.
-            Completed.Invoke(new VersionsComaprerCompletedArgs(_cancellationPending, _error, Result));
+            Completed.Invoke(new VersionsComparerCompletedArgs(_cancellationPending, _error, Result));
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace AutoMagicTest.Core
 
                 _synchronizationContext.Post(new SendOrPostCallback(p =>
                 {
-                    EndingPrepareData(new VersionsComaprerEndingPrepareDataArgs(_maximumSteps));
+                    EndingPrepareData(new VersionsComparerEndingPrepareDataArgs(_maximumSteps));
                 }), null);
 
                 Page similarPage;
@@ -442,7 +442,7 @@ namespace AutoMagicTest.Core
         {
             _synchronizationContext.Post(new SendOrPostCallback(p =>
             {
-                Changed(new VersionsComaprerChangedArgs(currentStep, Result));
+                Changed(new VersionsComparerChangedArgs(currentStep, Result));
             }), null);
 
             // Yields for a moment after each posted update, so queued progress posts can be

@@ -5,9 +5,9 @@ namespace AutoMagicTest.Core
 
     public delegate void VersionsComparerStartingPrepareDataHandler();
 
-    public delegate void VersionsComparerEndingPrepareDataHandler(VersionsComaprerEndingPrepareDataArgs args);
+    public delegate void VersionsComparerEndingPrepareDataHandler(VersionsComparerEndingPrepareDataArgs args);
 
-    public delegate void VersionsComparerChangedHandler(VersionsComaprerChangedArgs args);
+    public delegate void VersionsComparerChangedHandler(VersionsComparerChangedArgs args);
 
-    public delegate void VersionsComparerCompletedHandler(VersionsComaprerCompletedArgs args);
+    public delegate void VersionsComparerCompletedHandler(VersionsComparerCompletedArgs args);
 }

@@ -2,7 +2,7 @@ using System.Collections;
 
 namespace AutoMagicTest
 {
-    public class IntegerComaprer : IComparer
+    public class IntegerComparer : IComparer
     {
         /// <summary>
         /// Unparseable values sort first: "abc" against "5" gives -1, and "5" against "abc" gives

@@ -6,11 +6,11 @@ namespace AutoMagicTest.Core
     /// Sent once data preparation finishes. It carries the number of steps the comparison will
     /// report.
     /// </summary>
-    public class VersionsComaprerEndingPrepareDataArgs
+    public class VersionsComparerEndingPrepareDataArgs
     {
         public int MaximumSteps { get; private set; }
 
-        public VersionsComaprerEndingPrepareDataArgs(int maximumSteps)
+        public VersionsComparerEndingPrepareDataArgs(int maximumSteps)
         {
             MaximumSteps = maximumSteps;
         }
@@ -20,12 +20,12 @@ namespace AutoMagicTest.Core
     /// A progress report. CurrentStep counts up towards MaximumSteps, and Result is the partial
     /// comparison result so far.
     /// </summary>
-    public class VersionsComaprerChangedArgs
+    public class VersionsComparerChangedArgs
     {
         public int CurrentStep { get; private set; }
         public VersionDifferences Result { get; private set; }
 
-        public VersionsComaprerChangedArgs(int currentStep, VersionDifferences result)
+        public VersionsComparerChangedArgs(int currentStep, VersionDifferences result)
         {
             CurrentStep = currentStep;
             Result = result;
@@ -36,7 +36,7 @@ namespace AutoMagicTest.Core
     /// Sent when the comparison ends. Error is set when it failed, Cancelled when it was stopped,
     /// and Result holds what was computed.
     /// </summary>
-    public class VersionsComaprerCompletedArgs
+    public class VersionsComparerCompletedArgs
     {
         public bool Cancelled { get; private set; }
 
@@ -44,7 +44,7 @@ namespace AutoMagicTest.Core
 
         public VersionDifferences Result { get; private set; }
 
-        public VersionsComaprerCompletedArgs(bool cancelled, Exception error, VersionDifferences result)
+        public VersionsComparerCompletedArgs(bool cancelled, Exception error, VersionDifferences result)
         {
             Cancelled = cancelled;
             Error = error;

@@ -7,7 +7,7 @@ namespace AutoMagicTest
     /// Sorts strings like "1.5 KB" by unit first, then number; strings without a space sort before
     /// others.
     /// </summary>
-    public class FileSizeComaprer : IComparer
+    public class FileSizeComparer : IComparer
     {
         string[] _fileSizeNames = new string[] { "B", "KB", "MB", "GB", "TB", "PB", "EB", "ZB", "YB" };
 
