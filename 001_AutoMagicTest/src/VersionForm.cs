@@ -26,9 +26,9 @@ namespace AutoMagicTest
         /// Status counters as they were when the window opened, used to undo changes if the user
         /// closes without saving.
         /// </summary>
-        private int _oldNumerOfPageWithPassStatus;
-        private int _oldNumerOfPageWithFailStatus;
-        private int _oldNumerOfPageWithRestrictionStatus;
+        private int _oldNumberOfPagesWithPassStatus;
+        private int _oldNumberOfPagesWithFailStatus;
+        private int _oldNumberOfPagesWithRestrictionStatus;
 
         /// <summary>
         /// Both error groups; the two filters below start with every group shown.
@@ -94,9 +94,9 @@ namespace AutoMagicTest
             VersionIsDeleted = false;
 
             // Taken before any status edits, as the baseline for discarding changes on close.
-            _oldNumerOfPageWithPassStatus = _version.NumberOfPagesWithPassStatus;
-            _oldNumerOfPageWithFailStatus = _version.NumberOfPagesWithFailStatus;
-            _oldNumerOfPageWithRestrictionStatus = _version.NumberOfPagesWithRestrictionStatus;
+            _oldNumberOfPagesWithPassStatus = _version.NumberOfPagesWithPassStatus;
+            _oldNumberOfPagesWithFailStatus = _version.NumberOfPagesWithFailStatus;
+            _oldNumberOfPagesWithRestrictionStatus = _version.NumberOfPagesWithRestrictionStatus;
 
             // The comparer is kept alive by the list view it attaches to, so the instance is not
             // stored here.
@@ -258,9 +258,9 @@ namespace AutoMagicTest
                     // Answering No puts back the pass, fail and restriction counters taken at
                     // construction, so status changes made in this window are not kept on the
                     // version.
-                    _version.NumberOfPagesWithPassStatus = _oldNumerOfPageWithPassStatus;
-                    _version.NumberOfPagesWithFailStatus = _oldNumerOfPageWithFailStatus;
-                    _version.NumberOfPagesWithRestrictionStatus = _oldNumerOfPageWithRestrictionStatus;
+                    _version.NumberOfPagesWithPassStatus = _oldNumberOfPagesWithPassStatus;
+                    _version.NumberOfPagesWithFailStatus = _oldNumberOfPagesWithFailStatus;
+                    _version.NumberOfPagesWithRestrictionStatus = _oldNumberOfPagesWithRestrictionStatus;
                 }
                 else if (result == DialogResult.Cancel)
                     e.Cancel = true;

@@ -87,7 +87,7 @@ namespace AutoMagicTest.Core {
                     // Only resolved http or https URLs are tested against the version's
                     // internal-URL rules.
                     if (link.Type != LinkType.UnsupportedProtocol) {
-                        if (page.Version.CheckIsIternalUrl(href)) {
+                        if (page.Version.CheckIsInternalUrl(href)) {
                             link.Type = LinkType.Internal;
                         } else {
                             link.Type = LinkType.External;

@@ -349,7 +349,7 @@ namespace AutoMagicTest.Core
             _document = null;
             _externalLinks = 0;
 
-            if (!response.IsPage || !response.IsContent || !_version.CheckIsIternalUrl(response.Uri.AbsoluteUri))
+            if (!response.IsPage || !response.IsContent || !_version.CheckIsInternalUrl(response.Uri.AbsoluteUri))
                 return;
 
             HtmlDocument document = _document = response.HtmlContent;

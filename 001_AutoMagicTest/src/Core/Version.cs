@@ -334,7 +334,7 @@ namespace AutoMagicTest.Core {
         /// </summary>
         /// <param name="url">URL</param>
         /// <returns>Yes / No</returns>
-        public bool CheckIsIternalUrl(string url) {
+        public bool CheckIsInternalUrl(string url) {
             var isInternal = false;
             var pre = string.Empty;
             // Substring throws for URLs shorter than 7 or 8 characters, so callers pass absolute

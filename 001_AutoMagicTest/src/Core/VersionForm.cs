@@ -43,7 +43,7 @@ namespace AutoMagicTest.Core
         /// </summary>
         public void SetExternalFlag()
         {
-            IsExternal = !Version.CheckIsIternalUrl(Form.Action);
+            IsExternal = !Version.CheckIsInternalUrl(Form.Action);
         }
     }
 }

@@ -93,7 +93,7 @@ namespace AutoMagicTest.ProjectDatabase
             Database.Connection.Open();
             // Page Id 0 is the "no page yet" marker; it forces a lookup on the first row, assuming
             // no stored page has Id 0.
-            Page currenPage = new Page(version) { Id = 0 };
+            Page currentPage = new Page(version) { Id = 0 };
 
             using (SQLiteCommand command = Database.Connection.CreateCommand())
             {
@@ -111,14 +111,14 @@ namespace AutoMagicTest.ProjectDatabase
                     {
                         int pageId = reader.GetInt32(8);
 
-                        if (currenPage.Id != pageId)
+                        if (currentPage.Id != pageId)
                         {
                             // If pageId is not in the list, Find returns null and the Errors.Add
                             // below throws.
-                            currenPage = pages.Find(page => page.Id == pageId);
+                            currentPage = pages.Find(page => page.Id == pageId);
                         }
 
-                        Error errorCandidate = new Error(currenPage);
+                        Error errorCandidate = new Error(currentPage);
                         errorCandidate.Type = (ErrorType) reader.GetInt32(0);
                         errorCandidate.Group = (ErrorGroup) reader.GetInt32(1);
                         // A NULL line or position becomes 0.
@@ -131,7 +131,7 @@ namespace AutoMagicTest.ProjectDatabase
                         errorCandidate.Content3 = reader.GetString(6);
                         errorCandidate.Content4 = reader.GetString(7);
 
-                        currenPage.Errors.Add(errorCandidate);
+                        currentPage.Errors.Add(errorCandidate);
                     }
                 }
             }
@@ -147,7 +147,7 @@ namespace AutoMagicTest.ProjectDatabase
         public void LoadAllByVersion(Core.Version version)
         {
             Database.Connection.Open();
-            Page currenPage = new Page(version) { Id = 0 };
+            Page currentPage = new Page(version) { Id = 0 };
 
             using (SQLiteCommand command = Database.Connection.CreateCommand())
             {
@@ -164,12 +164,12 @@ namespace AutoMagicTest.ProjectDatabase
                     {
                         int pageId = reader.GetInt32(8);
 
-                        if (currenPage.Id != pageId)
+                        if (currentPage.Id != pageId)
                         {
-                            currenPage = version.Pages.Find(page => page.Id == pageId);
+                            currentPage = version.Pages.Find(page => page.Id == pageId);
                         }
 
-                        Error errorCandidate = new Error(currenPage);
+                        Error errorCandidate = new Error(currentPage);
                         errorCandidate.Type = (ErrorType) reader.GetInt32(0);
                         errorCandidate.Group = (ErrorGroup)reader.GetInt32(1);
                         errorCandidate.Line = reader.IsDBNull(2) ? 0 : reader.GetInt32(2);
@@ -179,7 +179,7 @@ namespace AutoMagicTest.ProjectDatabase
                         errorCandidate.Content3 = reader.GetString(6);
                         errorCandidate.Content4 = reader.GetString(7);
 
-                        currenPage.Errors.Add(errorCandidate);
+                        currentPage.Errors.Add(errorCandidate);
                     }
                 }
             }

@@ -467,7 +467,7 @@ namespace AutoMagicTest.ProjectDatabase
                         this.Database.LinkTable.LoadByPageList(pages);
                     }
 
-                    this.Database.VersionTable.AllocatFormsByPageList(pages);
+                    this.Database.VersionTable.AllocateFormsByPageList(pages);
                 }
 
                 this.Database.ErrorTable.LoadFilteredByPageList(pages, versionsComparer);
@@ -579,7 +579,7 @@ namespace AutoMagicTest.ProjectDatabase
                         this.Database.LinkTable.LoadByPage(similar);
                     }
 
-                    this.Database.VersionTable.AllocatFormsByPage(similar);
+                    this.Database.VersionTable.AllocateFormsByPage(similar);
                 }
 
                 this.Database.ErrorTable.LoadFilteredByPage(similar, versionsComparer);

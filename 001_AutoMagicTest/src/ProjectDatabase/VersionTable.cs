@@ -257,19 +257,19 @@ namespace AutoMagicTest.ProjectDatabase
         /// <summary>
         /// Atribui os formulários de uma página
         /// </summary>
-        public void AllocatFormsByPage(Page page)
+        public void AllocateFormsByPage(Page page)
         {
             // A single page is wrapped in a list so that it goes through the same batch path.
             List<Page> pages = new List<Page>();
             pages.Add(page);
             
-            AllocatFormsByPageList(pages);
+            AllocateFormsByPageList(pages);
         }
         
         /// <summary>
         /// Atribui os formulários de uma lista de páginas
         /// </summary>
-        public void AllocatFormsByPageList(List<Page> pages)
+        public void AllocateFormsByPageList(List<Page> pages)
         {
             // An empty list, or a run with no forms, returns without touching the database. Only
             // the first page's run is checked here, so every page in the list is expected to
