@@ -840,10 +840,10 @@ namespace AutoMagicTest
 			// The localized name is looked up under the key "httpCode" plus the code, such as
 			// httpCode404. When the key is missing, the returned text equals the key and no name
 			// is appended.
-			string str = "httpCode" + page.HttpCode.ToString();
-			string rawStr = _gl.GetString(str);
-			if(rawStr != str)
-			{	tbPageHttpCode.Text += " (" + rawStr + ")";	}
+			string httpCodeKey = "httpCode" + page.HttpCode.ToString();
+			string httpCodeText = _gl.GetString(httpCodeKey);
+			if(httpCodeText != httpCodeKey)
+			{	tbPageHttpCode.Text += " (" + httpCodeText + ")";	}
 
 			foreach (AutoMagicTest.Core.Parameter parameter in page.Parameters)
 			{

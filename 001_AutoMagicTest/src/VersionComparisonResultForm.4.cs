@@ -91,9 +91,9 @@ namespace AutoMagicTest
             lMainVersionName.Text = _versionsComparer.MainVersion.Name;
             lComparedVersionName.Text = _versionsComparer.ComparedVersion.Name;
 
-            int errorType;
-            string httpCode;
-            string tagContent;
+            int httpCode;
+            string httpCodeKey;
+            string httpCodeText;
             foreach (Error error in errors)
             {
                 switch (error.Type)
@@ -103,32 +103,32 @@ namespace AutoMagicTest
                         // Content3 must hold the status code as plain digits. Anything else makes
                         // int.Parse throw a FormatException, and nothing in this method catches
                         // it.
-                        errorType = int.Parse(error.Content3);
+                        httpCode = int.Parse(error.Content3);
                         // The box was just cleared and nothing is selected, so assigning
                         // SelectedText inserts at the caret. The caret then sits after the new
                         // text, which makes each later "+=" on SelectedText act as an append.
                         rtbPageErrors.SelectedText = _gl.GetString("textLinkToErrorPage1") + " ";
                         AppendLinkFromError(rtbPageErrors, error);
-                        if (errorType == 404) //404 means this webpage does not exist
+                        if (httpCode == 404) //404 means this webpage does not exist
                         {
                             rtbPageErrors.SelectedText += " " + _gl.GetString("textLinkToErrorPage2") + "\n";
                         }
-                        else if (errorType == 110) //110 means that we did not have the connection
+                        else if (httpCode == 110) //110 means that we did not have the connection
                         {
                             rtbPageErrors.SelectedText += " " + _gl.GetString("textLinkToErrorPage3") + "\n";
                         }
                         else
                         {
                             rtbPageErrors.SelectedText += " " + _gl.GetString("textLinkToErrorPage4") + " " + error.Content3;
-                            httpCode = "httpCode" + errorType.ToString();
-                            tagContent = _gl.GetString(httpCode);
+                            httpCodeKey = "httpCode" + httpCode.ToString();
+                            httpCodeText = _gl.GetString(httpCodeKey);
                             // A lookup that returns the key itself is treated as having no
                             // translation. For example, code 503 looks up "httpCode503", and the
                             // description is added in parentheses only if the lookup returned
                             // something other than that key.
-                            if (tagContent != httpCode)
+                            if (httpCodeText != httpCodeKey)
                             {
-                                rtbPageErrors.SelectedText += " (" + tagContent + ").\n";
+                                rtbPageErrors.SelectedText += " (" + httpCodeText + ").\n";
                             }
                             else
                             {
