@@ -62,15 +62,15 @@ namespace AutoMagicTestDictionaryData {
                     case PropertyType.Random:
                         // Same assumption for Random: a mismatched class gives null and the
                         // parameter reads below throw outside the SQLiteException handler.
-                        RandomProperty specificProperty = property as RandomProperty;
+                        RandomProperty randomProperty = property as RandomProperty;
                         command.CommandText = @"INSERT INTO RandomProperty (PropertyId, MinCharacters, MaxCharacters, SmallLetters, BigLetters, Digits, OtherCharacters) 
                                                 VALUES (@PropertyId, @MinCharacters, @MaxCharacters, @SmallLetters, @BigLetters, @Digits, @OtherCharacters);";
-                        command.Parameters.AddWithValue("MinCharacters", specificProperty.MinCharacters);
-                        command.Parameters.AddWithValue("MaxCharacters", specificProperty.MaxCharacters);
-                        command.Parameters.AddWithValue("SmallLetters", specificProperty.SmallLetters);
-                        command.Parameters.AddWithValue("BigLetters", specificProperty.BigLetters);
-                        command.Parameters.AddWithValue("Digits", specificProperty.Digits);
-                        command.Parameters.AddWithValue("OtherCharacters", specificProperty.OtherCharacters);
+                        command.Parameters.AddWithValue("MinCharacters", randomProperty.MinCharacters);
+                        command.Parameters.AddWithValue("MaxCharacters", randomProperty.MaxCharacters);
+                        command.Parameters.AddWithValue("SmallLetters", randomProperty.SmallLetters);
+                        command.Parameters.AddWithValue("BigLetters", randomProperty.BigLetters);
+                        command.Parameters.AddWithValue("Digits", randomProperty.Digits);
+                        command.Parameters.AddWithValue("OtherCharacters", randomProperty.OtherCharacters);
                         command.ExecuteNonQuery();
                         break;
                 }
@@ -140,15 +140,15 @@ namespace AutoMagicTestDictionaryData {
                         }
                         break;
                     case PropertyType.Random:
-                        RandomProperty specificProperty = property as RandomProperty;
+                        RandomProperty randomProperty = property as RandomProperty;
                         command.CommandText = @"INSERT INTO RandomProperty (PropertyId, MinCharacters, MaxCharacters, SmallLetters, BigLetters, Digits, OtherCharacters) 
                                                 VALUES (@PropertyId, @MinCharacters, @MaxCharacters, @SmallLetters, @BigLetters, @Digits, @OtherCharacters);";
-                        command.Parameters.AddWithValue("MinCharacters", specificProperty.MinCharacters);
-                        command.Parameters.AddWithValue("MaxCharacters", specificProperty.MaxCharacters);
-                        command.Parameters.AddWithValue("SmallLetters", specificProperty.SmallLetters);
-                        command.Parameters.AddWithValue("BigLetters", specificProperty.BigLetters);
-                        command.Parameters.AddWithValue("Digits", specificProperty.Digits);
-                        command.Parameters.AddWithValue("OtherCharacters", specificProperty.OtherCharacters);
+                        command.Parameters.AddWithValue("MinCharacters", randomProperty.MinCharacters);
+                        command.Parameters.AddWithValue("MaxCharacters", randomProperty.MaxCharacters);
+                        command.Parameters.AddWithValue("SmallLetters", randomProperty.SmallLetters);
+                        command.Parameters.AddWithValue("BigLetters", randomProperty.BigLetters);
+                        command.Parameters.AddWithValue("Digits", randomProperty.Digits);
+                        command.Parameters.AddWithValue("OtherCharacters", randomProperty.OtherCharacters);
                         command.ExecuteNonQuery();
                         break;
                 }
@@ -271,7 +271,7 @@ namespace AutoMagicTestDictionaryData {
                 // stored Type for the casts below to succeed.
                 switch (property.Type) {
                     case PropertyType.Text:
-                        TextProperty specificPropertyOne = property as TextProperty;
+                        TextProperty textProperty = property as TextProperty;
 
                         using (SQLite.SQLiteCommand command = _connection.CreateCommand()) {
                             command.CommandText = "SELECT Text FROM TextProperty WHERE PropertyId = @PropertyId;";
@@ -279,13 +279,13 @@ namespace AutoMagicTestDictionaryData {
 
                             using (SQLite.SQLiteDataReader dataReader = command.ExecuteReader()) {
                                 while (dataReader.Read()) {
-                                    specificPropertyOne.Texts.Add(dataReader.GetString(0));
+                                    textProperty.Texts.Add(dataReader.GetString(0));
                                 }
                             }
                         }
                         break;
                     case PropertyType.Random:
-                        RandomProperty specificPropertyTwo = property as RandomProperty;
+                        RandomProperty randomProperty = property as RandomProperty;
 
                         using (SQLite.SQLiteCommand command = _connection.CreateCommand()) {
                             command.CommandText = @"SELECT MinCharacters, MaxCharacters, SmallLetters, BigLetters, Digits, OtherCharacters 
@@ -297,14 +297,14 @@ namespace AutoMagicTestDictionaryData {
                                 // exists; if none is found the object keeps its constructor
                                 // defaults.
                                 if (dataReader.Read()) {
-                                    specificPropertyTwo.MinCharacters = dataReader.GetInt32(0);
-                                    specificPropertyTwo.MaxCharacters = dataReader.GetInt32(1);
-                                    specificPropertyTwo.SmallLetters = dataReader.GetBoolean(2);
-                                    specificPropertyTwo.BigLetters = dataReader.GetBoolean(3);
-                                    specificPropertyTwo.Digits = dataReader.GetBoolean(4);
+                                    randomProperty.MinCharacters = dataReader.GetInt32(0);
+                                    randomProperty.MaxCharacters = dataReader.GetInt32(1);
+                                    randomProperty.SmallLetters = dataReader.GetBoolean(2);
+                                    randomProperty.BigLetters = dataReader.GetBoolean(3);
+                                    randomProperty.Digits = dataReader.GetBoolean(4);
                                     // OtherCharacters is declared NOT NULL, so GetString here does
                                     // not meet a DBNull value for rows written through this class.
-                                    specificPropertyTwo.OtherCharacters = dataReader.GetString(5);
+                                    randomProperty.OtherCharacters = dataReader.GetString(5);
                                 }
                             }
                         }
