@@ -45,26 +45,26 @@ namespace AutoMagicTest.Custom
             // The upper bound is inclusive here; capping max at 255 keeps max + 1 from
             // overflowing.
             int length = random.Next(min, max + 1);
-            char cn;
-            int c;
-            List<CharactersGroup> cg = new List<CharactersGroup>();
+            char character;
+            int groupIndex;
+            List<CharactersGroup> charactersGroups = new List<CharactersGroup>();
 
             if (smallLetters)
             {
-                cg.Add(CharactersGroup.SmallLetters);
+                charactersGroups.Add(CharactersGroup.SmallLetters);
             }
             if (bigLetters)
             {
-                cg.Add(CharactersGroup.BigLetters);
+                charactersGroups.Add(CharactersGroup.BigLetters);
             }
             if (digits)
             {
-                cg.Add(CharactersGroup.Digits);
+                charactersGroups.Add(CharactersGroup.Digits);
             }
             // characters must not be null.
             if (characters.Length > 0)
             {
-                cg.Add(CharactersGroup.Other);
+                charactersGroups.Add(CharactersGroup.Other);
             }
 
 
@@ -73,24 +73,24 @@ namespace AutoMagicTest.Custom
                 // Each enabled group is equally likely whatever its size, so with digits and small
                 // letters about half the characters are digits. At least one group must be
                 // enabled, otherwise indexing the empty list throws.
-                c = random.Next(cg.Count);
-                switch (cg[c])
+                groupIndex = random.Next(charactersGroups.Count);
+                switch (charactersGroups[groupIndex])
                 {
                     case CharactersGroup.BigLetters:
-                        cn = (char)random.Next(65, 91);
+                        character = (char)random.Next(65, 91);
                         break;
                     case CharactersGroup.Digits:
-                        cn = (char)random.Next(48, 58);
+                        character = (char)random.Next(48, 58);
                         break;
                     case CharactersGroup.Other:
-                        cn = characters[random.Next(characters.Length)];
+                        character = characters[random.Next(characters.Length)];
                         break;
                     case CharactersGroup.SmallLetters:
                     default:
-                        cn = (char)random.Next(97, 123);
+                        character = (char)random.Next(97, 123);
                         break;
                 }
-                sb.Append(cn);
+                sb.Append(character);
             }
 
             return sb.ToString();
@@ -114,19 +114,19 @@ namespace AutoMagicTest.Custom
 
         public static List<int> GetIntegerList(int length, int min, int max)
         {
-            List<int> nxs = new List<int>();
+            List<int> numbers = new List<int>();
 
             // Requires length <= max - min; otherwise distinct values run out and this never ends.
-            while (nxs.Count < length)
+            while (numbers.Count < length)
             {
                 int x = GetInteger(min, max);
-                if (!nxs.Contains(x))
+                if (!numbers.Contains(x))
                 {
-                    nxs.Add(x);
+                    numbers.Add(x);
                 }
             }
 
-            return nxs;
+            return numbers;
         }
     }
 }
