@@ -85,10 +85,10 @@ namespace AutoMagicTest.Custom
         /// Flash the Window for spesified counts.
         /// </summary>
         /// <param name="handle">The Handle to the Window to be Flashed.</param>
-        /// <param name="time">The number of times to Flash the window.</param>
-        public static void FlashForTime(IntPtr handle, uint time)
+        /// <param name="count">The number of times to Flash the window.</param>
+        public static void FlashForTime(IntPtr handle, uint count)
         {
-            Flash(handle, FlashWindowMode.Timer, time);
+            Flash(handle, FlashWindowMode.Timer, count);
         }
 
         /// <summary>
@@ -118,8 +118,8 @@ namespace AutoMagicTest.Custom
         /// </summary>
         /// <param name="handle">The Handle to the Window to be Flashed.</param>
         /// <param name="mode">The Flash Status.</param>
-        /// <param name="time">The number of times to Flash the window.</param>
-        public static void Flash(IntPtr handle, FlashWindowMode mode, uint time)
+        /// <param name="count">The number of times to Flash the window.</param>
+        public static void Flash(IntPtr handle, FlashWindowMode mode, uint count)
         {
             FLASHWINFO info;
 
@@ -129,7 +129,7 @@ namespace AutoMagicTest.Custom
             // The mode value is passed straight through as the native dwFlags bit set.
             info.dwFlags = (int)mode;
             // dwTimeout stays 0, so the default cursor blink rate is used.
-            info.uCount = time;
+            info.uCount = count;
 
             // The return value is ignored. It reports the window's previous active state, not
             // success or failure.
