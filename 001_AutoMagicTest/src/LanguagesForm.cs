@@ -40,8 +40,6 @@ namespace AutoMagicTest
 				_languageManager.SelectFile(_languageManager.Files[cbLanguage.SelectedIndex]);
 				_languageManager.UpdateControls(Controls, new[] { "LanguagesForm", "General" });
 				Text = _languageManager.SelectedFile.Sections["LanguagesForm"].GetString("formTitle");
-
-				LanguageSection genSection = _languageManager.SelectedFile.Sections["General"];
 			}
 		}
 

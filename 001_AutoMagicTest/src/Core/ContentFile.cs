@@ -107,8 +107,7 @@ namespace AutoMagicTest.Core
                 }
             }
 
-            var file = new ContentFile(version) { Url = url, Type = type };
-            return file;
+            return new ContentFile(version) { Url = url, Type = type };
         }
     }
 }

@@ -150,7 +150,7 @@ namespace AutoMagicTest.Core
 
                     start = i * comparedPageQueryLimit;
                     // The last batch can be shorter; with 25 ids and start 20 the limit is 5.
-                    limit = (int)Math.Min(comparedPageQueryLimit, Result.Compared.PageCount - start);
+                    limit = Math.Min(comparedPageQueryLimit, Result.Compared.PageCount - start);
 
                     items = _comparedDb.PageTable.GetByIds(comparedIds.GetRange(start, limit).ToArray(), ComparedVersion, this, true);
 
@@ -187,7 +187,7 @@ namespace AutoMagicTest.Core
                     }
 
                     start = i * mainPageQueryLimit;
-                    limit = (int)Math.Min(mainPageQueryLimit, Result.Main.PageCount - start);
+                    limit = Math.Min(mainPageQueryLimit, Result.Main.PageCount - start);
 
                     items = _mainDb.PageTable.GetByIds(mainIds.GetRange(start, limit).ToArray(), MainVersion, this);
 

@@ -163,9 +163,7 @@ namespace AutoMagicTest.Core.PageRules
 
         public object Clone()
         {
-            BlackPhrases PageRule = new BlackPhrases();
-
-            return Clone(PageRule);
+            return Clone(new BlackPhrases());
         }
     }
 
@@ -185,9 +183,7 @@ namespace AutoMagicTest.Core.PageRules
 
         public object Clone()
         {
-            BlackSubUrl PageRule = new BlackSubUrl();
-
-            return Clone(PageRule);
+            return Clone(new BlackSubUrl());
         }
     }
 
@@ -207,9 +203,7 @@ namespace AutoMagicTest.Core.PageRules
         public object Clone()
         {
             // Only Content is copied; entries in Expressions are not carried to the clone.
-            BlackPattern PageRule = new BlackPattern();
-
-            return Clone(PageRule);
+            return Clone(new BlackPattern());
         }
     }
 
@@ -253,9 +247,7 @@ namespace AutoMagicTest.Core.PageRules
         {
             // Like the black pattern, the clone gets Content and the target count but an empty
             // Expressions list.
-            WhitePattern PageRule = new WhitePattern();
-
-            return Clone(PageRule);
+            return Clone(new WhitePattern());
         }
     }
     
@@ -272,9 +264,7 @@ namespace AutoMagicTest.Core.PageRules
 
         public object Clone()
         {
-            WhiteSubUrl PageRule = new WhiteSubUrl();
-
-            return Clone(PageRule);
+            return Clone(new WhiteSubUrl());
         }
     }
 
@@ -316,9 +306,7 @@ namespace AutoMagicTest.Core.PageRules
 
         public object Clone()
         {
-            WhitePhrases PageRule = new WhitePhrases();
-
-            return Clone(PageRule);
+            return Clone(new WhitePhrases());
         }
     }
 
@@ -333,9 +321,7 @@ namespace AutoMagicTest.Core.PageRules
 
         public object Clone()
         {
-            BlackEqual PageRule = new BlackEqual();
-
-            return Clone(PageRule);
+            return Clone(new BlackEqual());
         }
     }
 
@@ -353,9 +339,7 @@ namespace AutoMagicTest.Core.PageRules
 
         public object Clone()
         {
-            WhiteEqual PageRule = new WhiteEqual();
-
-            return Clone(PageRule);
+            return Clone(new WhiteEqual());
         }
     }
 }
