@@ -197,7 +197,7 @@ namespace AutoMagicTest
                     BannerResponse response = JsonConvert.DeserializeObject<BannerResponse>(e.Result);
 
                     // Tworzę etykietę TooltipText
-                    if (response.Status == "OK")
+                    if (response.Status == BannerResponse.StatusOK)
                     {
                         if (response.Name.Length > 0)
                             toolTip.SetToolTip(pbBanner, response.Name);

@@ -525,21 +525,21 @@ namespace AutoMagicTest
             dgvPageSizes.Rows[8].Cells[1].Value = Helper.NiceFileSize(page.Size);
             dgvPageSizes.Rows[9].Cells[1].Value = Helper.NiceFileSize(page.TotalSize);
             //dgvPageSpeeds
-            dgvPageSpeeds.Rows[0].Cells[1].Value = Helper.GetLoadTimeAsString(page, 6860.8); //Dial-Up
-            dgvPageSpeeds.Rows[1].Cells[1].Value = Helper.GetLoadTimeAsString(page, 16384.0); //ADSL 0.1M
-            dgvPageSpeeds.Rows[2].Cells[1].Value = Helper.GetLoadTimeAsString(page, 30310.4); //ADSL 256k
-            dgvPageSpeeds.Rows[3].Cells[1].Value = Helper.GetLoadTimeAsString(page, 32768.0); //ADSL 512k
-            dgvPageSpeeds.Rows[4].Cells[1].Value = Helper.GetLoadTimeAsString(page, 49152.0); //ADSL 0.75M
-            dgvPageSpeeds.Rows[5].Cells[1].Value = Helper.GetLoadTimeAsString(page, 65536.0); //ADSL 1.0M
-            dgvPageSpeeds.Rows[6].Cells[1].Value = Helper.GetLoadTimeAsString(page, 131072.0); //ADSL 2.0M
-            dgvPageSpeeds.Rows[7].Cells[1].Value = Helper.GetLoadTimeAsString(page, 262144.0); //ADSL 4.0M
-            dgvPageSpeeds.Rows[8].Cells[1].Value = Helper.GetLoadTimeAsString(page, 406323.2); //Cable 3.1M
-            dgvPageSpeeds.Rows[9].Cells[1].Value = Helper.GetLoadTimeAsString(page, 655360.0); //ADSL 10M
-            dgvPageSpeeds.Rows[10].Cells[1].Value = Helper.GetLoadTimeAsString(page, 943718.4); //ADSL 15M
+            dgvPageSpeeds.Rows[0].Cells[1].Value = Helper.GetLoadTimeAsString(page, Core.Page.GPRS); //Dial-Up
+            dgvPageSpeeds.Rows[1].Cells[1].Value = Helper.GetLoadTimeAsString(page, Core.Page.Speed128kb); //ADSL 0.1M
+            dgvPageSpeeds.Rows[2].Cells[1].Value = Helper.GetLoadTimeAsString(page, Core.Page.EDGE); //ADSL 256k
+            dgvPageSpeeds.Rows[3].Cells[1].Value = Helper.GetLoadTimeAsString(page, Core.Page.Speed256kb); //ADSL 512k
+            dgvPageSpeeds.Rows[4].Cells[1].Value = Helper.GetLoadTimeAsString(page, Core.Page.UMTS); //ADSL 0.75M
+            dgvPageSpeeds.Rows[5].Cells[1].Value = Helper.GetLoadTimeAsString(page, Core.Page.Speed512kb); //ADSL 1.0M
+            dgvPageSpeeds.Rows[6].Cells[1].Value = Helper.GetLoadTimeAsString(page, Core.Page.Speed1Mb); //ADSL 2.0M
+            dgvPageSpeeds.Rows[7].Cells[1].Value = Helper.GetLoadTimeAsString(page, Core.Page.Speed2Mb); //ADSL 4.0M
+            dgvPageSpeeds.Rows[8].Cells[1].Value = Helper.GetLoadTimeAsString(page, Core.Page.CDMA); //Cable 3.1M
+            dgvPageSpeeds.Rows[9].Cells[1].Value = Helper.GetLoadTimeAsString(page, Core.Page.Speed5Mb); //ADSL 10M
+            dgvPageSpeeds.Rows[10].Cells[1].Value = Helper.GetLoadTimeAsString(page, Core.Page.HSDPA); //ADSL 15M
             dgvPageSpeeds.Rows[11].Cells[1].Value =
-                Helper.GetLoadTimeAsString(page, 2831155.2); //High Speed Movie Download
+                Helper.GetLoadTimeAsString(page, Core.Page.HSPA_PLUS); //High Speed Movie Download
             dgvPageSpeeds.Rows[12].Cells[1].Value =
-                Helper.GetLoadTimeAsString(page, 19660800.0); //Very High Speed Movie Download
+                Helper.GetLoadTimeAsString(page, Core.Page.LTE); //Very High Speed Movie Download
             //dgvPageSEO
             dgvPageSEO.Rows[0].Cells[1].Value = page.SEORule.TitleExists ? _gl.GetString("textYes") : _gl.GetString("textNo");
             dgvPageSEO.Rows[1].Cells[1].Value = page.SEORule.TitleCharacters ? _gl.GetString("textYes") : _gl.GetString("textNo");

@@ -135,35 +135,35 @@ namespace AutoMagicTest
             // For this row the rate equals the label's kb/s × 1024 / 8, so 53.6 × 128 = 6860.8.
             // The 128, 236.8, 256, 384 and 512 kb/s rows follow the same rule, for example 128 ×
             // 128 = 16384.
-            dgvReport.Rows.Add(@"53.6 kb/s (GPRS)", Helper.GetLoadTimeAsString(_version.RootPageSize, 6860.8));
-            dgvReport.Rows.Add(@"128 kb/s", Helper.GetLoadTimeAsString(_version.RootPageSize, 16384));
-            dgvReport.Rows.Add(@"236.8 kb/s (EDGE)", Helper.GetLoadTimeAsString(_version.RootPageSize, 30310.4));
-            dgvReport.Rows.Add(@"256 kb/s", Helper.GetLoadTimeAsString(_version.RootPageSize, 32768));
-            dgvReport.Rows.Add(@"384.0 kb/s (UMTS)", Helper.GetLoadTimeAsString(_version.RootPageSize, 49152));
-            dgvReport.Rows.Add(@"512 kb/s", Helper.GetLoadTimeAsString(_version.RootPageSize, 65536));
-            dgvReport.Rows.Add(@"3.1 Mb/s (CDMA)", Helper.GetLoadTimeAsString(_version.RootPageSize, 131072));
-            dgvReport.Rows.Add(@"1 Mb/s", Helper.GetLoadTimeAsString(_version.RootPageSize, 262144));
-            dgvReport.Rows.Add(@"2 Mb/s", Helper.GetLoadTimeAsString(_version.RootPageSize, 406323.2));
-            dgvReport.Rows.Add(@"5 Mb/s", Helper.GetLoadTimeAsString(_version.RootPageSize, 655360));
-            dgvReport.Rows.Add(@"7.2 Mb/s (HSDPA)", Helper.GetLoadTimeAsString(_version.RootPageSize, 943718.4));
-            dgvReport.Rows.Add(@"21.6 Mb/s (HSPA+)", Helper.GetLoadTimeAsString(_version.RootPageSize, 2831155.2));
-            dgvReport.Rows.Add(@"150 Mb/s (LTE)", Helper.GetLoadTimeAsString(_version.RootPageSize, 19660800));
+            dgvReport.Rows.Add(@"53.6 kb/s (GPRS)", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.GPRS));
+            dgvReport.Rows.Add(@"128 kb/s", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.Speed128kb));
+            dgvReport.Rows.Add(@"236.8 kb/s (EDGE)", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.EDGE));
+            dgvReport.Rows.Add(@"256 kb/s", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.Speed256kb));
+            dgvReport.Rows.Add(@"384.0 kb/s (UMTS)", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.UMTS));
+            dgvReport.Rows.Add(@"512 kb/s", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.Speed512kb));
+            dgvReport.Rows.Add(@"3.1 Mb/s (CDMA)", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.Speed1Mb));
+            dgvReport.Rows.Add(@"1 Mb/s", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.Speed2Mb));
+            dgvReport.Rows.Add(@"2 Mb/s", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.CDMA));
+            dgvReport.Rows.Add(@"5 Mb/s", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.Speed5Mb));
+            dgvReport.Rows.Add(@"7.2 Mb/s (HSDPA)", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.HSDPA));
+            dgvReport.Rows.Add(@"21.6 Mb/s (HSPA+)", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.HSPA_PLUS));
+            dgvReport.Rows.Add(@"150 Mb/s (LTE)", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.LTE));
 
             AddHeader("textBiggestPageLoadTimes");
             dgvReport.Rows.Add(_l.GetString("textBiggestPageSize"), Helper.NiceFileSize(_version.BiggestPageSize));
-            dgvReport.Rows.Add(@"53.6 kb/s (GPRS)", Helper.GetLoadTimeAsString(_version.BiggestPageSize, 6860.8));
-            dgvReport.Rows.Add(@"128 kb/s", Helper.GetLoadTimeAsString(_version.BiggestPageSize, 16384));
-            dgvReport.Rows.Add(@"236.8 kb/s (EDGE)", Helper.GetLoadTimeAsString(_version.BiggestPageSize, 30310.4));
-            dgvReport.Rows.Add(@"256 kb/s", Helper.GetLoadTimeAsString(_version.BiggestPageSize, 32768));
-            dgvReport.Rows.Add(@"384.0 kb/s (UMTS)", Helper.GetLoadTimeAsString(_version.BiggestPageSize, 49152));
-            dgvReport.Rows.Add(@"512 kb/s", Helper.GetLoadTimeAsString(_version.BiggestPageSize, 65536));
-            dgvReport.Rows.Add(@"3.1 Mb/s (CDMA)", Helper.GetLoadTimeAsString(_version.BiggestPageSize, 131072));
-            dgvReport.Rows.Add(@"1 Mb/s", Helper.GetLoadTimeAsString(_version.BiggestPageSize, 262144));
-            dgvReport.Rows.Add(@"2 Mb/s", Helper.GetLoadTimeAsString(_version.BiggestPageSize, 406323.2));
-            dgvReport.Rows.Add(@"5 Mb/s", Helper.GetLoadTimeAsString(_version.BiggestPageSize, 655360));
-            dgvReport.Rows.Add(@"7.2 Mb/s (HSDPA)", Helper.GetLoadTimeAsString(_version.BiggestPageSize, 943718.4));
-            dgvReport.Rows.Add(@"21.6 Mb/s (HSPA+)", Helper.GetLoadTimeAsString(_version.BiggestPageSize, 2831155.2));
-            dgvReport.Rows.Add(@"150 Mb/s (LTE)", Helper.GetLoadTimeAsString(_version.BiggestPageSize, 19660800));
+            dgvReport.Rows.Add(@"53.6 kb/s (GPRS)", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.GPRS));
+            dgvReport.Rows.Add(@"128 kb/s", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.Speed128kb));
+            dgvReport.Rows.Add(@"236.8 kb/s (EDGE)", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.EDGE));
+            dgvReport.Rows.Add(@"256 kb/s", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.Speed256kb));
+            dgvReport.Rows.Add(@"384.0 kb/s (UMTS)", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.UMTS));
+            dgvReport.Rows.Add(@"512 kb/s", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.Speed512kb));
+            dgvReport.Rows.Add(@"3.1 Mb/s (CDMA)", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.Speed1Mb));
+            dgvReport.Rows.Add(@"1 Mb/s", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.Speed2Mb));
+            dgvReport.Rows.Add(@"2 Mb/s", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.CDMA));
+            dgvReport.Rows.Add(@"5 Mb/s", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.Speed5Mb));
+            dgvReport.Rows.Add(@"7.2 Mb/s (HSDPA)", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.HSDPA));
+            dgvReport.Rows.Add(@"21.6 Mb/s (HSPA+)", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.HSPA_PLUS));
+            dgvReport.Rows.Add(@"150 Mb/s (LTE)", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.LTE));
 
             // The status section appears only when at least one page has a status other than None.
             // Because the comparison is strict, it is also left out when there are no pages at all

@@ -84,8 +84,8 @@ namespace AutoMagicTest
 
             // Index 1 is the Equal type, which has no occurrence limit; only later types enable
             // it.
-            nudNumberOfOccurrences.Enabled = (cbType.SelectedIndex > 1 && !chbWithoutLimits.Checked);
-            chbWithoutLimits.Enabled = (cbType.SelectedIndex > 1);
+            nudNumberOfOccurrences.Enabled = (cbType.SelectedIndex > (int)PageRuleType.Equal && !chbWithoutLimits.Checked);
+            chbWithoutLimits.Enabled = (cbType.SelectedIndex > (int)PageRuleType.Equal);
 
             // Validators are attached only after the fields are filled, so loading an existing
             // rule triggers no validation.
@@ -226,8 +226,8 @@ namespace AutoMagicTest
         {
             _pageRuleType = (PageRuleType)cbType.SelectedIndex;
 
-            nudNumberOfOccurrences.Enabled = (cbType.SelectedIndex > 1 && !chbWithoutLimits.Checked);
-            chbWithoutLimits.Enabled = (cbType.SelectedIndex > 1);
+            nudNumberOfOccurrences.Enabled = (cbType.SelectedIndex > (int)PageRuleType.Equal && !chbWithoutLimits.Checked);
+            chbWithoutLimits.Enabled = (cbType.SelectedIndex > (int)PageRuleType.Equal);
         }
 
         private void chbWithoutLimits_CheckedChanged(object sender, EventArgs e)

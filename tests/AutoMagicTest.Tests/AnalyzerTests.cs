@@ -139,7 +139,7 @@ namespace AutoMagicTest.Tests
                 Page seo = read.Pages.Single(x => x.Url.EndsWith("seo.html"));
                 Assert.Subset(new HashSet<ErrorType>(seo.Errors.Select(x => x.Type)), new HashSet<ErrorType> { ErrorType.TitleNotExists, ErrorType.DescriptionNotExists, ErrorType.NotUseH1Tag, ErrorType.ImgTagsNoAlt });
                 Assert.False(seo.SEORule.TitleExists);
-                Assert.Contains(read.Pages.Single(x => x.Url.EndsWith("bad.html")).Errors, x => (int) x.Type >= 3 && (int) x.Type <= 6);
+                Assert.Contains(read.Pages.Single(x => x.Url.EndsWith("bad.html")).Errors, x => x.Type >= ErrorType.TagNotClosed && x.Type <= ErrorType.CharsetMismatch);
                 Assert.Equal(read.ErrorPages.Sum(x => x.Errors.Count), read.NumberOfErrors);
                 Assert.Equal(version.NumberOfErrors, read.NumberOfErrors);
                 Assert.Equal(read.ErrorPages.Count, read.NumberOfErrorPages);
