@@ -118,7 +118,7 @@ namespace AutoMagicTest.Tests
                 ListView errors = Get<ListView>(form, "lvPageErrors");
                 Assert.Equal(2, errors.Items.Count);
 
-                // The group drop-down itself changes nothing (it used to set the page status).
+                // The group drop-down itself changes nothing.
                 Get<ToolStripDropDownButton>(form, "ddbPageErrorsErrorGroup").PerformClick();
                 Assert.Equal(PageStatus.Pass, ((Page)tree.Nodes[0].Tag).Status);
                 Assert.True(form.IsSaved);
