@@ -145,9 +145,9 @@ namespace AutoMagicTest
             dgvPageSpeeds.Rows.Add("256 kb/s", "0");
             dgvPageSpeeds.Rows.Add("384.0 kb/s (UMTS)", "0");
             dgvPageSpeeds.Rows.Add("512 kb/s", "0");
-            dgvPageSpeeds.Rows.Add("3.1 Mb/s (CDMA)", "0");
             dgvPageSpeeds.Rows.Add("1 Mb/s", "0");
             dgvPageSpeeds.Rows.Add("2 Mb/s", "0");
+            dgvPageSpeeds.Rows.Add("3.1 Mb/s (CDMA)", "0");
             dgvPageSpeeds.Rows.Add("5 Mb/s", "0");
             dgvPageSpeeds.Rows.Add("7.2 Mb/s (HSDPA)", "0");
             dgvPageSpeeds.Rows.Add("21.6 Mb/s (HSPA+)", "0");

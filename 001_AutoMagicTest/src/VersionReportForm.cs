@@ -141,9 +141,9 @@ namespace AutoMagicTest
             dgvReport.Rows.Add(@"256 kb/s", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.Speed256kb));
             dgvReport.Rows.Add(@"384.0 kb/s (UMTS)", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.UMTS));
             dgvReport.Rows.Add(@"512 kb/s", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.Speed512kb));
-            dgvReport.Rows.Add(@"3.1 Mb/s (CDMA)", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.Speed1Mb));
-            dgvReport.Rows.Add(@"1 Mb/s", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.Speed2Mb));
-            dgvReport.Rows.Add(@"2 Mb/s", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.CDMA));
+            dgvReport.Rows.Add(@"1 Mb/s", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.Speed1Mb));
+            dgvReport.Rows.Add(@"2 Mb/s", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.Speed2Mb));
+            dgvReport.Rows.Add(@"3.1 Mb/s (CDMA)", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.CDMA));
             dgvReport.Rows.Add(@"5 Mb/s", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.Speed5Mb));
             dgvReport.Rows.Add(@"7.2 Mb/s (HSDPA)", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.HSDPA));
             dgvReport.Rows.Add(@"21.6 Mb/s (HSPA+)", Helper.GetLoadTimeAsString(_version.RootPageSize, Core.Page.HSPA_PLUS));
@@ -157,9 +157,9 @@ namespace AutoMagicTest
             dgvReport.Rows.Add(@"256 kb/s", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.Speed256kb));
             dgvReport.Rows.Add(@"384.0 kb/s (UMTS)", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.UMTS));
             dgvReport.Rows.Add(@"512 kb/s", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.Speed512kb));
-            dgvReport.Rows.Add(@"3.1 Mb/s (CDMA)", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.Speed1Mb));
-            dgvReport.Rows.Add(@"1 Mb/s", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.Speed2Mb));
-            dgvReport.Rows.Add(@"2 Mb/s", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.CDMA));
+            dgvReport.Rows.Add(@"1 Mb/s", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.Speed1Mb));
+            dgvReport.Rows.Add(@"2 Mb/s", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.Speed2Mb));
+            dgvReport.Rows.Add(@"3.1 Mb/s (CDMA)", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.CDMA));
             dgvReport.Rows.Add(@"5 Mb/s", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.Speed5Mb));
             dgvReport.Rows.Add(@"7.2 Mb/s (HSDPA)", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.HSDPA));
             dgvReport.Rows.Add(@"21.6 Mb/s (HSPA+)", Helper.GetLoadTimeAsString(_version.BiggestPageSize, Core.Page.HSPA_PLUS));
