@@ -1,6 +1,6 @@
 // Stand-in for the maker's web service, which cannot be had. It listens on 127.0.0.1 only, at the
 // address of the ApiUrl setting in AutoMagicTest.exe.config next to it (else the App.config
-// default), and answers the actions the program sends, in the wire format of 001's JSON classes:
+// default), and answers the actions the program sends, in the wire format of AutoMagicTest's JSON classes:
 //   action=check    CheckActionResponse: never a licence, whether the sent version is the newest,
 //                   the profile stored for the sent computer code
 //   action=active   ActiveActionResponse: every activation code is refused
