@@ -6,7 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Mono.WebBrowser.DOM;
-using Hap = HtmlAgilityPack;
+using HtmlAgilityPack;
 
 namespace Mono.WebKit
 {
@@ -17,10 +17,10 @@ namespace Mono.WebKit
     /// </summary>
     public abstract class Node : INode
     {
-        internal readonly Hap.HtmlNode _node;
+        internal readonly HtmlNode _node;
         protected readonly Document _owner;
 
-        protected Node(Document owner, Hap.HtmlNode node)
+        protected Node(Document owner, HtmlNode node)
         {
             _owner = owner;
             _node = node;
@@ -81,7 +81,7 @@ namespace Mono.WebKit
         private readonly WebBrowser _browser;
         private readonly string _url;
         private readonly string _source;
-        private readonly ConditionalWeakTable<Hap.HtmlNode, Element> _elements = new ConditionalWeakTable<Hap.HtmlNode, Element>();
+        private readonly ConditionalWeakTable<HtmlNode, Element> _elements = new ConditionalWeakTable<HtmlNode, Element>();
 
         internal Document(WebBrowser browser, string html, string url)
             : base(null, Parse(html))
@@ -91,9 +91,9 @@ namespace Mono.WebKit
             _source = html;
         }
 
-        private static Hap.HtmlNode Parse(string html)
+        private static HtmlNode Parse(string html)
         {
-            Hap.HtmlDocument document = new Hap.HtmlDocument();
+            HtmlDocument document = new HtmlDocument();
             document.LoadHtml(html);
             return document.DocumentNode;
         }
@@ -103,7 +103,7 @@ namespace Mono.WebKit
         /// <summary>The text the document was loaded from.</summary>
         internal string Source { get { return _source; } }
 
-        internal Element Wrap(Hap.HtmlNode node)
+        internal Element Wrap(HtmlNode node)
         {
             return node == null ? null : _elements.GetValue(node, n => new Element(this, n));
         }
@@ -121,7 +121,7 @@ namespace Mono.WebKit
         /// <summary>The first element in document order whose id is exactly the one asked for.</summary>
         public IElement GetElementById(string id)
         {
-            return Wrap(_node.Descendants().FirstOrDefault(n => n.NodeType == Hap.HtmlNodeType.Element
+            return Wrap(_node.Descendants().FirstOrDefault(n => n.NodeType == HtmlNodeType.Element
                 && n.GetAttributeValue("id", null) == id));
         }
 
@@ -160,7 +160,7 @@ namespace Mono.WebKit
 
     public class Element : Node, IElement
     {
-        internal Element(Document document, Hap.HtmlNode node)
+        internal Element(Document document, HtmlNode node)
             : base(document, node)
         {
         }
@@ -170,11 +170,11 @@ namespace Mono.WebKit
 
         public string InnerText
         {
-            get { return Hap.HtmlEntity.DeEntitize(_node.InnerText); }
+            get { return HtmlEntity.DeEntitize(_node.InnerText); }
             set
             {
                 _node.RemoveAllChildren();
-                _node.AppendChild(_node.OwnerDocument.CreateTextNode(Hap.HtmlDocument.HtmlEncode(value)));
+                _node.AppendChild(_node.OwnerDocument.CreateTextNode(HtmlDocument.HtmlEncode(value)));
             }
         }
 
@@ -214,7 +214,7 @@ namespace Mono.WebKit
         /// <summary>Moves the child here from wherever it was, as the DOM does.</summary>
         public IElement AppendChild(IElement child)
         {
-            Hap.HtmlNode node = ((Element)child)._node;
+            HtmlNode node = ((Element)child)._node;
             node.Remove();
             _node.AppendChild(node);
             return child;
