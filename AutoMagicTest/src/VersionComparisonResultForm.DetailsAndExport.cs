@@ -350,7 +350,7 @@ namespace AutoMagicTest
                 
                 sw.Close();
             }
-            catch (IOException)
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             {
                 MessageBox.Show(_gl.GetString("messageFileAccessDenied", fileName), "AutoMagicTest", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -410,7 +410,7 @@ namespace AutoMagicTest
                 // The table is added to the document only after all its rows are built.
                 doc.Add(table);
             }
-            catch (IOException)
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             {
                 MessageBox.Show(_gl.GetString("messageFileAccessDenied", fileName), "AutoMagicTest", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;

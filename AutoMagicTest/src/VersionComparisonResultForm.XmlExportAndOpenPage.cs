@@ -73,7 +73,7 @@ namespace AutoMagicTest {
     node.Add(subnode);
     // Save replaces an existing file of the same name.
     node.Save(fileName);
-   } catch (IOException) {
+   } catch (Exception ex) when (ex is IOException||ex is UnauthorizedAccessException) {
     MessageBox.Show(_gl.GetString("messageFileAccessDenied",fileName),"AutoMagicTest",MessageBoxButtons.OK,MessageBoxIcon.Error);
     return false;
    }

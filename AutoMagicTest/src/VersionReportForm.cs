@@ -416,9 +416,9 @@ namespace AutoMagicTest
 
                 file.Close();
             }
-            catch (IOException)
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             {
-                // Only IOException is handled here. Any other exception propagates to the caller.
+                // Only a file that cannot be written is handled here; other exceptions reach the caller.
                 MessageBox.Show(_gl.GetString("messageFileAccessDenied"), "AutoMagicTest", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
@@ -596,7 +596,7 @@ namespace AutoMagicTest
                 pages = GetPagesWithErrors(ErrorGroup.SEO);
                 AddErrorPagesToPdf("textSeoErrorPageList", pages, pdf, font, boldFont);
             }
-            catch (IOException ex)
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             {
                 // A failure to write the file and a PDF generation error each show their own
                 // message and are logged. Both return false, so no success message follows.
@@ -743,7 +743,7 @@ namespace AutoMagicTest
                 
                 report.Save(fileName);
             }
-            catch (IOException)
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             {
                 MessageBox.Show(_gl.GetString("messageFileAccessDenied"), "AutoMagicTest", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;

@@ -234,7 +234,8 @@ namespace AutoMagicTest.Tests
             string message = null;
             LanguageSection l = LanguageManager.Instance.SelectedSections["VersionComparisonResultForm"];
 
-            using (var dialogs = new ModalDialogs().OnMessageBox(x =>
+            using (var dialogs = new ModalDialogs()
+                .OnMessageBox(DialogResult.OK).OnMessageBox(DialogResult.OK).OnMessageBox(DialogResult.OK).OnMessageBox(x =>
             {
                 message = MainWindow.MessageText(x);
                 x.DialogResult = DialogResult.OK;
@@ -245,6 +246,10 @@ namespace AutoMagicTest.Tests
                 Assert.Equal(true, Call(form, "ExportToXml", folder + "result.xml"));
                 Assert.Equal(true, Call(form, "ExportToPdf", folder + "result.pdf"));
 
+                // A name that a folder holds cannot be written (access denied, as for a read-only file).
+                Directory.CreateDirectory(folder + "taken");
+                foreach (string export in new[] { "ExportToCsv", "ExportToXml", "ExportToPdf" })
+                    Assert.Equal(false, Call(form, export, folder + "taken"));
                 Assert.Equal(false, Call(form, "ExportToCsv", folder + "no-folder/result.csv"));
                 Assert.Null(dialogs.Error);
             }

@@ -65,6 +65,7 @@ namespace AutoMagicTest.Tests
 
                         string csv = folder + "report.csv", pdf = folder + "report.pdf";
                         object saved = null, exportedCsv = null, exportedPdf = null;
+                        object[] refused = null;
                         string address = null, name = null;
                         dialogs.On<VersionReportForm>(x =>
                         {
@@ -76,6 +77,9 @@ namespace AutoMagicTest.Tests
                             name = (string) grid.Rows[2].Cells[1].Value;
                             exportedCsv = Call(x, "ExportToCsv", csv);
                             exportedPdf = Call(x, "ExportToPdf", pdf);
+                            // A name that a folder holds cannot be written (access denied).
+                            Directory.CreateDirectory(folder + "taken");
+                            refused = new[] { "ExportToCsv", "ExportToXml", "ExportToPdf" }.Select(export => Call(x, export, folder + "taken")).ToArray();
                             x.Close();
                         }).OnMessageBox(DialogResult.Yes).On<ChangeVersionNameForm>(x =>
                         {
@@ -84,7 +88,7 @@ namespace AutoMagicTest.Tests
                             Assert.Equal(DialogResult.None, x.DialogResult);
                             Get<TextBox>(x, "tbName").Text = "Release 1";
                             Call(x, "bOK_Click", x, EventArgs.Empty);
-                        });
+                        }).OnMessageBox(DialogResult.OK).OnMessageBox(DialogResult.OK).OnMessageBox(DialogResult.OK);
                         Call(versionForm, "Report_Click", versionForm, EventArgs.Empty);
 
                         Assert.Null(dialogs.Error);
@@ -94,6 +98,7 @@ namespace AutoMagicTest.Tests
                         Assert.Equal("Release 1", name);
                         Assert.Equal(true, exportedCsv);
                         Assert.Equal(true, exportedPdf);
+                        Assert.Equal(new object[] { false, false, false }, refused);
 
                         LanguageSection l = LanguageManager.Instance.SelectedSections["VersionReportForm"];
                         string text = File.ReadAllText(csv);
