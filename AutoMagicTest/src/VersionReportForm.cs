@@ -56,7 +56,7 @@ namespace AutoMagicTest
         /// </summary>
         private void AddHeader(string headerText)
         {
-            int rowIndex = dgvReport.Rows.Add(_l.GetString(_l.GetString(headerText)), string.Empty);
+            int rowIndex = dgvReport.Rows.Add(_l.GetString(headerText), string.Empty);
             dgvReport.Rows[rowIndex].Cells[0].Style.Font = new System.Drawing.Font(dgvReport.DefaultCellStyle.Font, FontStyle.Bold);
             dgvReport.Rows[rowIndex].Cells[0].Style.ForeColor = Color.Red;
             _headerIndexes.Add(rowIndex);
