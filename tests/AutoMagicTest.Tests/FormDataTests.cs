@@ -101,6 +101,8 @@ namespace AutoMagicTest.Tests
 
             Assert.Equal("POST", post.Method);
             Assert.Equal("http://shop.example.test/send.php?step=2", post.Url);
+            // A root-relative action keeps the port of the page's address.
+            Assert.Equal("http://shop.example.test:8080/send.php", Form.Create(page, "/send.php", "post", "contact", new Uri("http://shop.example.test:8080/contact.php"), "").Action);
         }
 
         [Fact]
